@@ -32,51 +32,55 @@ public class HeartSound : MonoBehaviour {
 			// read above. Without ToLower the intro would replay on every load.
 			PlayerPrefs.SetString("heartSound", heartSound.ToString().ToLower());
 		} else {
-			// Setting 6 here puts a returning player past the tutorial steps that ShowTutorial
-			// starts at 1.
-			showTextTutorial = 6;
-			object[] option4 = new object[2];
-			object[] option5 = new object[2];
-			object[] option8 = new object[2];
-			// Only languages 1 to 4 fill the captions. Any other value leaves option4[0],
-			// option5[0] and option8[0] null and sends no narration.
-			if (Inventory.lang == 1) {
-				option4[0] = "Пойти налево";
-				option5[0] = "Пойти направо";
-				option8[0] = "Пойти прямо";
-				GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Холод пронизывает вас, нужно скорее найти кров... Хотя бы на ночь.", SendMessageOptions.RequireReceiver);
-			}
-			if (Inventory.lang == 2) {
-				option4[0] = "Go Left";
-				option5[0] = "Go Right";
-				option8[0] = "Go Forth";
-				GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "It's freezing cold out here, you better find a shelter. At least for the night.", SendMessageOptions.RequireReceiver);
-			}
-			if (Inventory.lang == 3) {
-				option4[0] = "Aller à gauche";
-				option5[0] = "Aller à droite";
-				option8[0] = "Aller tout droit";
-				GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Il fait terriblement froid ici, tu ferais mieux de trouver un abri pour la nuit.", SendMessageOptions.RequireReceiver);
-			}
-			if (Inventory.lang == 4) {
-				option4[0] = "Gehen nach links";
-				option5[0] = "Gehen nach rechts";
-				option8[0] = "Gahan geradeaus";
-				GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Die Kälte dringt durch, benötigen Sie eine Unterkunft schnell zu finden... Nur für eine Nacht.", SendMessageOptions.RequireReceiver);
-			}
-			// The second slot of each pair names the scene the button loads. The labels change
-			// with language, but these targets never do.
-			option4[1] = "Scane5";
-			option5[1] = "Scane2";
-			option8[1] = "Scane7";
-			// RequireReceiver logs an error if nothing under ContrlPanel handles showBut3,
-			// showBut4 or showBut8.
-			GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut3", option4, SendMessageOptions.RequireReceiver);
-			GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut4", option5, SendMessageOptions.RequireReceiver);
-			GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut8", option8, SendMessageOptions.RequireReceiver);
-
-
+			ShowFork ();
 		}
+	}
+	/// <summary>
+	/// The fork's three paths, offered on a later visit or when opening the bag ends the intro.
+	/// </summary>
+	public void ShowFork () {
+		// Setting 6 here puts a returning player past the tutorial steps that ShowTutorial
+		// starts at 1.
+		showTextTutorial = 6;
+		object[] option4 = new object[2];
+		object[] option5 = new object[2];
+		object[] option8 = new object[2];
+		// Only languages 1 to 4 fill the captions. Any other value leaves option4[0],
+		// option5[0] and option8[0] null and sends no narration.
+		if (Inventory.lang == 1) {
+			option4[0] = "Пойти налево";
+			option5[0] = "Пойти направо";
+			option8[0] = "Пойти прямо";
+			GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Холод пронизывает вас, нужно скорее найти кров... Хотя бы на ночь.", SendMessageOptions.RequireReceiver);
+		}
+		if (Inventory.lang == 2) {
+			option4[0] = "Go Left";
+			option5[0] = "Go Right";
+			option8[0] = "Go Forth";
+			GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "It's freezing cold out here, you better find a shelter. At least for the night.", SendMessageOptions.RequireReceiver);
+		}
+		if (Inventory.lang == 3) {
+			option4[0] = "Aller à gauche";
+			option5[0] = "Aller à droite";
+			option8[0] = "Aller tout droit";
+			GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Il fait terriblement froid ici, tu ferais mieux de trouver un abri pour la nuit.", SendMessageOptions.RequireReceiver);
+		}
+		if (Inventory.lang == 4) {
+			option4[0] = "Gehen nach links";
+			option5[0] = "Gehen nach rechts";
+			option8[0] = "Gahan geradeaus";
+			GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Die Kälte dringt durch, benötigen Sie eine Unterkunft schnell zu finden... Nur für eine Nacht.", SendMessageOptions.RequireReceiver);
+		}
+		// The second slot of each pair names the scene the button loads. The labels change
+		// with language, but these targets never do.
+		option4[1] = "Scane5";
+		option5[1] = "Scane2";
+		option8[1] = "Scane7";
+		// RequireReceiver logs an error if nothing under ContrlPanel handles showBut3,
+		// showBut4 or showBut8.
+		GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut3", option4, SendMessageOptions.RequireReceiver);
+		GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut4", option5, SendMessageOptions.RequireReceiver);
+		GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut8", option8, SendMessageOptions.RequireReceiver);
 	}
 	/// <summary>
 	/// The outer bound is far above what any session reaches. At 0.05 per pass that is 20000 cycles

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class AtticHole : MonoBehaviour {
+	public static bool gone;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class BathroomGhost : MonoBehaviour {
+	public static bool OpenBathroom;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Diary : MonoBehaviour {
+	public static bool diaryOpen;
+}

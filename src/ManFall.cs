@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class ManFall : MonoBehaviour {
+	public static bool manfall;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Number6 : MonoBehaviour {
+	public static int num6;
+	public static bool num6Gues;
+}

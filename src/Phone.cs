@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Phone : MonoBehaviour {
+	public static bool openPicMan;
+}

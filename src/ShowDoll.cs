@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class ShowDoll : MonoBehaviour {
+	public static bool dollaud;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class TextHallway : MonoBehaviour {
+	public static int hallwayText;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class TypeWriter : MonoBehaviour {
+	public static bool bottoncolOn;
+}

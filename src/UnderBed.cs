@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class UnderBed : MonoBehaviour {
+	public static bool darkroom;
+}

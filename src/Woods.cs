@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Woods : MonoBehaviour {
+	public static bool showBut;
+}

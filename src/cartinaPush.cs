@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class cartinaPush : MonoBehaviour {
+	public static bool cartdown;
+}
