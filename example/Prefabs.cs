@@ -13,6 +13,13 @@ namespace Example
 			inv.DiaryObjPref = Page("DiaryPage", "diaryText");
 			inv.smallDiaryObjPref = Page("SmallDiaryPage", "diaryText");
 			inv.endDiaryObjPref = Page("EndDiaryPage", "diaryText");
+			var doll = Pic("placedDoll", 4, -2, false, "Doll").With<AudioSource>().With<putDoll>();
+			inv.DollColider1 = Engine.Template(Sprite("DollColider1", -3, 0.91f, 2, 2, "DollColider"));
+			inv.DollColider1.Add<DollHitColider>().Doll = Engine.Template(doll);
+			inv.CrestColider1 = Engine.Template(Sprite("CrestColider1", -3, 0.91f, 2, 2, "CrestColider1").With<AudioSource>().With<CrestHitColider>());
+			inv.CombColider = Engine.Template(Sprite("CombColider", 0, -3, 2, 2, "CombColider"));
+			inv.CombColider2 = Engine.Template(Sprite("CombColider2", 0, -3, 2, 2, "CombColider2"));
+			inv.CombColider3 = Engine.Template(Sprite("CombColider3", 0, -3, 2, 2, "CombColider3"));
 		}
 
 		/// <summary>A page of text pressed to close it.</summary>

@@ -86,24 +86,33 @@ namespace Example
 			return go;
 		}
 
-		static GameObject Camera<T>(float size = 5) where T : MonoBehaviour, new()
+		/// <summary>A sprite with no collider.</summary>
+		static GameObject Pic(string name, float x, float y, bool shown = true, string tag = null, Transform parent = null)
 		{
-			var cam = Obj("Main Camera", null, "MainCamera").At(0, 0, -10);
-			cam.Add<UnityEngine.Camera>().orthographicSize = size;
-			cam.Add<AudioSource>();
-			cam.Add<T>();
-			return cam;
+			var go = Obj(name, parent, tag).At(x, y);
+			go.Add<SpriteRenderer>().enabled = shown;
+			return go;
 		}
 
-		/// <summary>What every scene holds: the panel, the fade, the canvas and, in game scenes, the menu, bag and hint buttons.</summary>
-		static void Common(Type cameraScript)
+		static GameObject Off(this GameObject go)
 		{
-			if (cameraScript != null)
-			{
-				var build = typeof(Scenes).GetMethod(nameof(Camera), System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
-				build.MakeGenericMethod(cameraScript).Invoke(null, new object[] { 5f });
-			}
-			else if (GameObject.Find("Main Camera") == null) Obj("Main Camera", null, "MainCamera").At(0, 0, -10).Add<UnityEngine.Camera>();
+			go.GetComponent<Collider>().enabled = false;
+			return go;
+		}
+
+		static GameObject With<T>(this GameObject go) where T : Component, new()
+		{
+			go.Add<T>();
+			return go;
+		}
+
+		/// <summary>What every scene holds: the camera with its script, the panel, the fade, the canvas and, in game scenes, the menu, bag and hint buttons.</summary>
+		static GameObject Common(Type cameraScript)
+		{
+			var cam = Obj("Main Camera", null, "MainCamera").At(0, 0, -10);
+			cam.Add<UnityEngine.Camera>();
+			cam.Add<AudioSource>();
+			if (cameraScript != null) cam.AddComponent(cameraScript);
 			var canvas = Obj("Canvas");
 			canvas.Add<RectTransform>();
 			var panel = Obj("ContrlPanel", canvas.transform);
@@ -114,13 +123,15 @@ namespace Example
 			var fon = Obj("Fon", canvas.transform);
 			fon.Add<RectTransform>();
 			fon.Add<Image>().color = new Color(0, 0, 0, 0);
+			fon.Add<AudioSource>();
 			fon.Add<Fon>();
-			if (Engine.ActiveScene == 0) return;
+			if (Engine.ActiveScene == 0) return cam;
 			var menu = UiButton("MenuBut", canvas.transform, null);
 			var paused = menu.Add<ButPaused>();
 			menu.GetComponent<Button>().onClick.AddListener(paused.Menu);
 			UiButton("BagBut", canvas.transform, paused.Bag);
 			UiButton("HelpBut", canvas.transform, paused.Help);
+			return cam;
 		}
 
 		/// <summary>The objects that live across scenes, built at the first visit of the menu.</summary>
@@ -141,9 +152,7 @@ namespace Example
 		static void Menu()
 		{
 			Lasting();
-			var cam = Camera<ButMenu>();
-			var menu = cam.GetComponent<ButMenu>();
-			Common(null);
+			var menu = Common(typeof(ButMenu)).GetComponent<ButMenu>();
 			var canvas = GameObject.Find("Canvas").transform;
 			UiButton("NewGameBut", canvas, menu.StartBut, "NewGameText").Add<AudioSource>();
 			UiButton("ContBut", canvas, menu.ContBut, "ContinText");

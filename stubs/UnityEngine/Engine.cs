@@ -181,6 +181,7 @@ namespace UnityEngine
 		{
 			if (original is Component comp) return ((GameObject)Clone(comp.gameObject, position, rotation)).components[comp.gameObject.components.IndexOf(comp)];
 			var copy = CloneTree((GameObject)original, null);
+			copy.name += "(Clone)";
 			if (position.HasValue) copy.transform.position = position.Value;
 			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
 			foreach (var t in copy.transform.SelfAndDescendants())
