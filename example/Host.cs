@@ -120,7 +120,8 @@ namespace Example
 			var panel = Enumerable.Range(1, 9).Select(i => (i, go: GameObject.Find("ContrlPanel/But" + i))).Where(b => b.go != null)
 				.Select(b => "[" + b.i + "] " + b.go.transform.GetChild(0).GetComponent<Text>().text).ToList();
 			if (panel.Count > 0) sb.AppendLine("buttons: " + string.Join("  ", panel));
-			var texts = Engine.Live().Where(g => g.activeInHierarchy && g.name != "PanelText" && g.transform.parent?.gameObject.GetComponent<Button>() == null)
+			string[] shownElsewhere = { "PanelText", "NewGameText", "ContinText", "SettingsText", "ExitText" };
+			var texts = Engine.Live().Where(g => g.activeInHierarchy && !shownElsewhere.Contains(g.name) && g.transform.parent?.parent?.name != "ContrlPanel")
 				.Select(g => g.GetComponent<Text>()).Where(t => t != null && t.enabled && t.text != "" && t.color.a > 0).Select(t => t.text).ToList();
 			foreach (string t in texts) sb.AppendLine("text: " + t);
 			if (Engine.ActiveScene == 0)

@@ -92,6 +92,8 @@ public class ContrlPanel : MonoBehaviour {
 	IEnumerator Level (string scene, float pause) {
 		PlayerPrefs.SetString("position", scene);
 		PlayerPrefs.SetString("CreateLoad", "true");
+		// Inventory reads the language back from "lang" when a save exists.
+		PlayerPrefs.SetInt("lang", Inventory.lang);
 		ButPaused.CreateLoad = true;
 		GameObject.Find ("Fon").BroadcastMessage ("Black", SendMessageOptions.DontRequireReceiver);
 		yield return new WaitForSeconds(pause);

@@ -17,9 +17,9 @@ namespace Tests
 		protected Play() { Launch(); }
 
 		/// <summary>Starts the game again at the main menu, keeping the preferences file.</summary>
-		protected string Launch()
+		protected string Launch(int width = 1280, int height = 720)
 		{
-			Game = new Host(Prefs);
+			Game = new Host(Prefs, width, height);
 			return Game.Report();
 		}
 

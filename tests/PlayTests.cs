@@ -1,0 +1,111 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+using Xunit;
+
+namespace Tests
+{
+	public class PlayTests : Play
+	{
+		[Theory]
+		[InlineData(1280, 720, 5f)]
+		[InlineData(1024, 768, 6.5f)]
+		public void PanelButtonsMoveBetweenScenesOnBothScreenShapes(int width, int height, float cameraSize)
+		{
+			PlayerPrefs.SetString("heartSound", "true");
+			Launch(width, height);
+			string fork = Do("press NewGameBut");
+			Assert.Contains("buttons: [3] Go Left  [4] Go Right  [8] Go Forth", fork);
+			string shed = Do("press 4");
+			Assert.Contains("== Scane2 (2)", shed);
+			Assert.Equal(cameraSize, Camera.main.orthographicSize);
+			Assert.Contains("[4] Into the shed", shed);
+			Assert.Equal("Scane2", PlayerPrefs.GetString("position"));
+		}
+
+		[Fact]
+		public void OpeningTheBagEndsTheIntro()
+		{
+			Do("press NewGameBut", "wait 6");
+			Assert.Equal(1, HeartSound.showTextTutorial);
+			Assert.True(GameObject.Find("arr1").GetComponent<SpriteRenderer>().enabled);
+			string shown = Do("press BagBut");
+			Assert.Equal(6, HeartSound.showTextTutorial);
+			Assert.False(GameObject.Find("arr1").GetComponent<SpriteRenderer>().enabled);
+			Assert.Contains("buttons: [3] Go Left  [4] Go Right  [8] Go Forth", shown);
+		}
+
+		[Fact]
+		public void ContinueLoadsTheSavedPositionAfterARestartAndRefusesWithoutOne()
+		{
+			string refused = Do("press ContBut");
+			Assert.Contains("sound: No", refused);
+			Assert.Contains("== Menu (0)", refused);
+			Do("press NewGameBut", "scene Scane1", "press 3");
+			string menu = Launch();
+			Assert.Contains("menu: New Game | Continue |", menu);
+			string resumed = Do("press ContBut");
+			Assert.Contains("== Scane5 (5)", resumed);
+		}
+
+		[Fact]
+		public void HallLooksRightWithTheRunningFigureThenLeft()
+		{
+			Do("press NewGameBut", "scene Scane12");
+			string right = Do("press 4", "wait 2");
+			Assert.True(ButHall.right);
+			Assert.Contains("a figure that rushes upstairs", right);
+			Assert.Contains("buttons: [3] Look left  [4] Go Upstairs", right);
+			Assert.Contains("sound: figure", right);
+			string left = Do("press 3", "wait 2");
+			Assert.False(ButHall.right);
+			Assert.Contains("You see a barricaded door.", left);
+			Assert.Contains("buttons: [4] Look right", left);
+		}
+
+		[Fact]
+		public void DeathReturnsToTheMenu()
+		{
+			Do("press NewGameBut", "scene Scane3", "tap girl", "wait 1.5");
+			Assert.True(deadScane2.dead);
+			string menu = Do("wait 5");
+			Assert.Contains("== Menu (0)", menu);
+			Assert.False(deadScane2.dead);
+		}
+
+		[Fact]
+		public void DiaryOpensFromTheBagAndLeadsBack()
+		{
+			Do("press NewGameBut", "scene Scane12", "tap list", "press DiaryPage(Clone)", "press BagBut");
+			string diary = Do("slot 6");
+			Assert.Contains("== Diary (24)", diary);
+			Assert.Contains("list", diary);
+			Assert.Contains("text: 3rd of October 1955", Do("press list"));
+			Do("press DiaryPage(Clone)");
+			string back = Do("press Back");
+			Assert.Contains("== Scane12 (12)", back);
+			Assert.False(ButDiary.openDiary);
+		}
+
+		[Fact]
+		public void HintAfterAFinishedAdAndRefusalAfterASkippedOne()
+		{
+			Do("press NewGameBut", "scene Scane1");
+			Assert.Contains("text: I guess crucifix doesn't belong in a pram.", Do("press HelpBut"));
+			Do("press HelpPanel(Clone)");
+			Advertisement.Result = ShowResult.Skipped;
+			Assert.Contains("text: Чтобы получить подсказку", Do("press HelpBut"));
+		}
+
+		[Fact]
+		public void BasementManKilledWithTheCrucifixThenThePosterLeadsToTheHall()
+		{
+			Do("press NewGameBut", "scene Scane4", "tap pram", "scene ScaneTrue", "press BagBut", "slot 1", "wait 6");
+			Assert.Contains("You take out an old crucifix and hit a man with it.", Do("tap man"));
+			Do("wait 4");
+			Assert.Equal(8, WhiteIn.manchange);
+			Do("tap posterOn");
+			Assert.Contains("[4] Go Forth", Do("tap poster"));
+			Assert.Contains("== Scane12 (12)", Do("press 4"));
+		}
+	}
+}
