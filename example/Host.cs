@@ -90,9 +90,15 @@ namespace Example
 			for (float t = 0; t < seconds - 1e-4f && !Quit; t += Engine.FrameTime)
 			{
 				Engine.Step();
-				heard.AddRange(Engine.Log);
-				Engine.Log.Clear();
+				Listen();
 			}
+			Listen();
+		}
+
+		void Listen()
+		{
+			heard.AddRange(Engine.Log);
+			Engine.Log.Clear();
 		}
 
 		/// <summary>A tap on the centre of the named object's collider, through the main camera.</summary>

@@ -30,8 +30,6 @@ public class ButBobina : MonoBehaviour {
 		
 		if(Inventory.lang == 1){
 			len[0] = "Вернуться";
-			// For Russian the doll check comes before the picture check. The other languages test
-			// the picture first, so their doll scene only appears once cartdown is true.
 			if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
 				AudioSource audio2 = GameObject.Find("doll").GetComponent<AudioSource>();
 				audio2.Play ();
@@ -45,26 +43,26 @@ public class ButBobina : MonoBehaviour {
 		}
 		if(Inventory.lang ==2){
 			len[0] = "Go back";
-			if(!cartinaPush.cartdown){
-				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","A small room it's cold here but smells good. Pictures on the walls. You see a recorder beside the bed. This room is quiet and calming.", SendMessageOptions.DontRequireReceiver);
-			}else if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
+			if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
 				AudioSource audio2 = GameObject.Find("doll").GetComponent<AudioSource>();
 				audio2.Play ();
 				ShowDoll.dollaud = true;
 				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","You see a damned doll on a bed. It's staring right at you. This is wicked, who brought it here? The air suddenly feels colder.", SendMessageOptions.DontRequireReceiver);
+			}else if(!cartinaPush.cartdown){
+				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","A small room it's cold here but smells good. Pictures on the walls. You see a recorder beside the bed. This room is quiet and calming.", SendMessageOptions.DontRequireReceiver);
 			}else if(cartinaPush.cartdown){
 				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Room is empty. A silent rain behind the window. You think about a sleep, but you affraid that it would be your last sleep.", SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		if(Inventory.lang ==3){
 			len[0] = "Retourner en arrière";
-			if(!cartinaPush.cartdown){
-				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Une petite pièce, il fait froid ici mais ça sent bon. Des peintures sont sur le mur. Tu vois un magnétoscope derrière derrière le lit. La pièce est calme et silencieuse.", SendMessageOptions.DontRequireReceiver);
-			}else if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
+			if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
 				AudioSource audio2 = GameObject.Find("doll").GetComponent<AudioSource>();
 				audio2.Play ();
 				ShowDoll.dollaud = true;
 				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Tu vois une effrayante poupée sur le lit. Elle te regardes fixement. C'est mauvais, qui l'a apporté ici ? L'air se refroidit subitement.", SendMessageOptions.DontRequireReceiver);
+			}else if(!cartinaPush.cartdown){
+				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Une petite pièce, il fait froid ici mais ça sent bon. Des peintures sont sur le mur. Tu vois un magnétoscope derrière derrière le lit. La pièce est calme et silencieuse.", SendMessageOptions.DontRequireReceiver);
 			}else if(cartinaPush.cartdown){
 				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","La pièce est vide. Une pluie silencieuse tombe derrière la fenêtre. Tu penses à dormir, mais tu as trop peur de ne jamais te réveiller.", SendMessageOptions.DontRequireReceiver);
 			}
@@ -72,13 +70,13 @@ public class ButBobina : MonoBehaviour {
 		}
 		if(Inventory.lang ==4){
 			len[0] = "Zurückgehen";
-			if(!cartinaPush.cartdown){
-				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Sie befinden sich in einem kleinen Raum. Es ist kalt, aber angenehmen Geruch. Die wohl angenehmer Ort im Haus. An den Wänden hängen Bilder, Mitte des Raumes ist das Bett, leicht nach links - ein Tonbandgerät.", SendMessageOptions.DontRequireReceiver);
-			}else if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
+			if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
 				AudioSource audio2 = GameObject.Find("doll").GetComponent<AudioSource>();
 				audio2.Play ();
 				ShowDoll.dollaud = true;
 				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Betreten des Raumes, werden Sie die gleiche Puppe finden. Es war sehr kalt. Auch Geruch in einem Raum verschlechtert. Es scheint, dass die Puppe seinen Blick in Sie bohren.", SendMessageOptions.DontRequireReceiver);
+			}else if(!cartinaPush.cartdown){
+				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Sie befinden sich in einem kleinen Raum. Es ist kalt, aber angenehmen Geruch. Die wohl angenehmer Ort im Haus. An den Wänden hängen Bilder, Mitte des Raumes ist das Bett, leicht nach links - ein Tonbandgerät.", SendMessageOptions.DontRequireReceiver);
 			}else if(cartinaPush.cartdown){
 				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Das Zimmer ist leer. Draußen stetig der regen. Bed winkt Ihnen. Aber Sie haben Angst, schlafen zu gehen und nicht mehr aufwachen.", SendMessageOptions.DontRequireReceiver);
 			}

@@ -33,7 +33,7 @@ public class ButCrest : MonoBehaviour {
 		if(Inventory.lang == 2){
 			chbut[0] = "Leave the pram";
 			if(crestHit.textBaby == true)
-				GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "ou took a rusted crucifix from a pram, the crying stopped.", SendMessageOptions.DontRequireReceiver);
+				GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You took a rusted crucifix from a pram, the crying stopped.", SendMessageOptions.DontRequireReceiver);
 		if(Inventory.putingDoll == false && crestHit.textBaby == false)
 		GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Crying is coming from the pram, you see a rusted crucifix, you can’t locate a source of the sound.", SendMessageOptions.DontRequireReceiver);
 		if(Inventory.putingDoll == true){

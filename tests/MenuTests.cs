@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -18,6 +19,56 @@ namespace Tests
 				Assert.Contains("menu: " + newGame[i] + " |", shown);
 				Assert.Equal(expected[i], PlayerPrefs.GetInt("lang"));
 			}
+		}
+	
+		[Fact]
+		public void NewGameClearsTheLastRunAndStartsInTheForest()
+		{
+			crestHit.crestInventory = true;
+			Inventory.keyinv = true;
+			WhiteIn.manchange = 8;
+			string shown = Do("press NewGameBut");
+			Assert.Contains("== Scane1 (1)", shown);
+			Assert.False(crestHit.crestInventory);
+			Assert.False(Inventory.keyinv);
+			Assert.Equal(0, WhiteIn.manchange);
+		}
+
+		[Fact]
+		public void ExitPlaysItsSoundAndQuits()
+		{
+			Assert.Contains("sound: ExitBut", Do("press ExitBut"));
+			Assert.True(Game.Quit);
+		}
+
+		[Fact]
+		public void LinksFollowTheLanguage()
+		{
+			Do("press Market", "press GameJolt", "press YouTube");
+			Assert.Equal("https://play.google.com/store/apps/details?id=com.ObvoVo.TheDarkestWoodsFull", Application.OpenedUrls[^3]);
+			Assert.Equal("http://gamejolt.com/games/the-darkest-woods/91188", Application.OpenedUrls[^2]);
+			Assert.StartsWith("http://www.youtube.com/", Application.OpenedUrls[^1]);
+			Assert.Equal("ytb", GameObject.Find("YouTube").GetComponent<UnityEngine.UI.Image>().sprite.name);
+			Do("press SettBut", "press SettBut", "press SettBut", "press YouTube");
+			Assert.Equal("https://vk.com/studio_example", Application.OpenedUrls[^1]);
+			Assert.Equal("vk_icon", GameObject.Find("YouTube").GetComponent<UnityEngine.UI.Image>().sprite.name);
+		}
+
+		[Fact]
+		public void StartUpLanguageComesFromTheSystemUntilAGameIsSaved()
+		{
+			string lang = Environment.GetEnvironmentVariable("LANG");
+			try
+			{
+				Environment.SetEnvironmentVariable("LANG", "de_DE.UTF-8");
+				Assert.Contains("menu: Neues Spiel |", Launch());
+				Environment.SetEnvironmentVariable("LANG", "uk_UA.UTF-8");
+				Assert.Contains("menu: Новая игра |", Launch());
+				Do("press SettBut", "press NewGameBut", "scene Scane1", "press 4");
+				Environment.SetEnvironmentVariable("LANG", "fr_FR.UTF-8");
+				Assert.Contains("menu: New Game | Continue |", Launch());
+			}
+			finally { Environment.SetEnvironmentVariable("LANG", lang); }
 		}
 	}
 }
