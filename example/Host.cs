@@ -137,7 +137,7 @@ namespace Example
 			var ui = Engine.Live().Where(g => g.activeInHierarchy && !g.name.StartsWith("But") && g.GetComponent<Button>() is Button b && b.enabled)
 				.Select(g => g.name).ToList();
 			if (ui.Count > 0) sb.AppendLine("press: " + string.Join(", ", ui));
-			var bag = GUI.Draws.Where(d => d.kind == "texture" && d.texture != "slot")
+			var bag = GUI.Draws.Where(d => d.kind == "texture" && d.texture != "slot").OrderBy(d => d.rect.x)
 				.Select(d => "[" + Math.Round(d.rect.x / (Screen.width / 12f) - 2) + "] " + d.texture + (d.color == Color.gray ? "*" : "")).ToList();
 			if (GUI.Draws.Count > 0) sb.AppendLine("bag: " + (bag.Count > 0 ? string.Join("  ", bag) : "empty"));
 			var tappable = Engine.Live().Where(g => g.activeInHierarchy && g.GetComponent<Collider>() is Collider c && c.enabled).Select(g => g.name).ToList();

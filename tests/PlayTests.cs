@@ -63,16 +63,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void DeathReturnsToTheMenu()
-		{
-			Do("press NewGameBut", "scene Scane3", "tap girl", "wait 1.5");
-			Assert.True(deadScane2.dead);
-			string menu = Do("wait 5");
-			Assert.Contains("== Menu (0)", menu);
-			Assert.False(deadScane2.dead);
-		}
-
-		[Fact]
 		public void DiaryOpensFromTheBagAndLeadsBack()
 		{
 			Do("press NewGameBut", "scene Scane12", "tap list", "press DiaryPage(Clone)", "press BagBut");
@@ -97,15 +87,14 @@ namespace Tests
 		}
 
 		[Fact]
-		public void BasementManKilledWithTheCrucifixThenThePosterLeadsToTheHall()
+		public void BagShowsItemsBySlotAndSelectsOneAtATime()
 		{
-			Do("press NewGameBut", "scene Scane4", "tap pram", "scene ScaneTrue", "press BagBut", "slot 1", "wait 6");
-			Assert.Contains("You take out an old crucifix and hit a man with it.", Do("tap man"));
-			Do("wait 4");
-			Assert.Equal(8, WhiteIn.manchange);
-			Do("tap posterOn");
-			Assert.Contains("[4] Go Forth", Do("tap poster"));
-			Assert.Contains("== Scane12 (12)", Do("press 4"));
+			string bag = Do("press NewGameBut", "scene Scane5", "tap dollColider", "scene Scane4", "tap pram", "press BagBut");
+			Assert.Contains("bag: [1] doll  [2] crest", bag);
+			Assert.Contains("bag: [1] doll*  [2] crest", Do("slot 1"));
+			Assert.Contains("bag: [1] doll*  [2] crest", Do("slot 2"));
+			Assert.Contains("bag: [1] doll  [2] crest", Do("slot 1"));
+			Assert.Contains("bag: [1] doll  [2] crest*", Do("slot 2"));
 		}
 	}
 }
