@@ -29,6 +29,7 @@ namespace Tests
 			foreach (string c in commands)
 			{
 				last = Game.Do(c);
+				Assert.StartsWith("==", last);
 				Assert.DoesNotContain("error:", last);
 			}
 			return last;
