@@ -134,19 +134,15 @@ namespace Example
 			return cam;
 		}
 
-		/// <summary>The objects that live across scenes, built at the first visit of the menu.</summary>
+		/// <summary>The objects that live across scenes, built at a visit of the menu when they are absent.</summary>
 		static void Lasting()
 		{
-			if (GameObject.Find("Inventory") != null) return;
-			var database = Obj("Item Database", null, "Item Database");
-			database.Add<ItemDatabase>();
-			UnityEngine.Object.DontDestroyOnLoad(database);
-			var inventory = Obj("Inventory");
-			var inv = inventory.Add<Inventory>();
-			Prefabs(inv);
-			Sound("forest_ambience").Add<Theamsound>();
-			Sound("baby_crying").Add<soundCry>();
-			UnityEngine.Object.DontDestroyOnLoad(Sound("HouseAmbient"));
+			if (GameObject.FindWithTag("Item Database") == null)
+				UnityEngine.Object.DontDestroyOnLoad(Obj("Item Database", null, "Item Database").With<ItemDatabase>());
+			if (GameObject.Find("Inventory") == null) Prefabs(Obj("Inventory").AddComponent<Inventory>());
+			if (GameObject.Find("forest_ambience") == null) Sound("forest_ambience").Add<Theamsound>();
+			if (GameObject.Find("baby_crying") == null) Sound("baby_crying").Add<soundCry>();
+			if (GameObject.Find("HouseAmbient") == null) UnityEngine.Object.DontDestroyOnLoad(Sound("HouseAmbient"));
 		}
 
 		static void Menu()

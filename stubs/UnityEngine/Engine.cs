@@ -40,7 +40,6 @@ namespace UnityEngine
 		public static void AddScene(string name, Action build) { scenes.Add((name, build)); }
 
 		public static int SceneIndex(string name) { return scenes.FindIndex(s => s.name == name); }
-		public static string SceneName(int index) { return index >= 0 && index < scenes.Count ? scenes[index].name : null; }
 
 		internal static void RequestLoad(int index)
 		{
@@ -90,13 +89,6 @@ namespace UnityEngine
 			routines.RemoveAll(c => c.done);
 			DestroyQueued();
 			Input.tap = null;
-		}
-
-		/// <summary>Runs frames for that many simulated seconds.</summary>
-		public static void Run(float seconds)
-		{
-			long frames = (long)Math.Round(seconds / FrameTime);
-			for (long i = 0; i < frames && !QuitRequested; i++) Step();
 		}
 
 		/// <summary>A tap at a screen point (origin bottom left) in the next frame.</summary>

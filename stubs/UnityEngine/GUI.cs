@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: immediate-mode GUI. Draws are recorded for the host to show,
-// and a button answers true when this frame's tap falls inside it (GUI y axis points down).
+// and the first button that this frame's tap falls inside answers true (GUI y axis points down).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -22,12 +22,13 @@ namespace UnityEngine
 		}
 
 		internal static readonly List<Draw> draws = new List<Draw>();
+		static bool tapUsed;
 		public static Color color = Color.white;
 
 		/// <summary>What OnGUI drew in the last frame.</summary>
 		public static IReadOnlyList<Draw> Draws { get { return draws; } }
 
-		internal static void BeginFrame() { draws.Clear(); color = Color.white; }
+		internal static void BeginFrame() { draws.Clear(); color = Color.white; tapUsed = false; }
 
 		public static void DrawTexture(Rect position, Texture image)
 		{
@@ -39,8 +40,9 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
 			draws.Add(new Draw { kind = "button", rect = position, color = color });
-			if (Input.tap is not Vector2 tap) return false;
-			return position.Contains(new Vector2(tap.x, Screen.height - tap.y));
+			if (tapUsed || Input.tap is not Vector2 tap || !position.Contains(new Vector2(tap.x, Screen.height - tap.y))) return false;
+			tapUsed = true;
+			return true;
 		}
 	}
 }

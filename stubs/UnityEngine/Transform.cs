@@ -12,8 +12,7 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 		public Quaternion rotation = Quaternion.identity;
 
-		public Transform parent { get { return parentTransform; } set { SetParent(value, true); } }
-		public int childCount { get { return children.Count; } }
+		public Transform parent { get { return parentTransform; } }
 		public Transform GetChild(int index) { return children[index]; }
 
 		public Vector3 position
@@ -27,8 +26,6 @@ namespace UnityEngine
 		{
 			get { return parentTransform is null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
 		}
-
-		public void SetParent(Transform newParent) { SetParent(newParent, true); }
 
 		public void SetParent(Transform newParent, bool worldPositionStays)
 		{
