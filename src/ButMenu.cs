@@ -188,6 +188,7 @@ public class ButMenu : MonoBehaviour {
 		PuttingDoll.puttingDollText=false;
 		OpenDoor.textLock=false;
 		WhiteIn.killtext=false;
+		WhiteIn.kill=false;
 		crestHit.crestVisible=false;
 		crestHit.girlVisible=false;
 		crestHit.trigerCrest1=false;
@@ -209,6 +210,7 @@ public class ButMenu : MonoBehaviour {
 		Inventory.flashLightNum=0;
 		Inventory.keyJanitorNum=0;
 		OpenLock.openLock=0;
+		OpenLock.lockTrue=0;
 		Inventory.bobinaKol=0;
 		TextHallway.hallwayText=0;
 		Inventory.svabrNum=0;

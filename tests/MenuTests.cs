@@ -27,11 +27,15 @@ namespace Tests
 			crestHit.crestInventory = true;
 			Inventory.keyinv = true;
 			WhiteIn.manchange = 8;
+			WhiteIn.kill = true;
+			OpenLock.lockTrue = 3;
 			string shown = Do("press NewGameBut");
 			Assert.Contains("== Scane1 (1)", shown);
 			Assert.False(crestHit.crestInventory);
 			Assert.False(Inventory.keyinv);
 			Assert.Equal(0, WhiteIn.manchange);
+			Assert.False(WhiteIn.kill);
+			Assert.Equal(0, OpenLock.lockTrue);
 		}
 
 		[Fact]
