@@ -41,8 +41,6 @@ namespace UnityEngine
 			float? t = Distance(ray);
 			if (t is null || t.Value > maxDistance) return false;
 			hitInfo.distance = t.Value;
-			hitInfo.point = ray.origin + ray.direction * t.Value;
-			hitInfo.collider = this;
 			return true;
 		}
 

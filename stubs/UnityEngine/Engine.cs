@@ -98,7 +98,7 @@ namespace UnityEngine
 		public static bool Press(GameObject go)
 		{
 			var button = go?.GetComponent<UI.Button>();
-			if (button is null || !go.activeInHierarchy || !button.enabled || !button.interactable) return false;
+			if (button is null || !go.activeInHierarchy || !button.enabled) return false;
 			button.onClick.Invoke();
 			return true;
 		}

@@ -38,7 +38,6 @@ namespace UnityEngine.UI
 	{
 		public class ButtonClickedEvent : UnityEvent { }
 
-		public bool interactable = true;
 		public ButtonClickedEvent onClick = new ButtonClickedEvent();
 
 		internal override Component CloneFor(GameObject owner)
