@@ -17,9 +17,10 @@ namespace Example
 			inv.DollColider1 = Engine.Template(Sprite("DollColider1", -3, 0.91f, 2, 2, "DollColider"));
 			inv.DollColider1.Add<DollHitColider>().Doll = Engine.Template(doll);
 			inv.CrestColider1 = Engine.Template(Sprite("CrestColider1", -3, 0.91f, 2, 2, "CrestColider1").With<AudioSource>().With<CrestHitColider>());
-			inv.CombColider = Engine.Template(Sprite("CombColider", 0, -3, 2, 2, "CombColider"));
-			inv.CombColider2 = Engine.Template(Sprite("CombColider2", 0, -3, 2, 2, "CombColider2"));
-			inv.CombColider3 = Engine.Template(Sprite("CombColider3", 0, -3, 2, 2, "CombColider3"));
+			// Each lies over the other item's bag slot at 1280x720 (camera size 5): slot 3, 2, 1.
+			inv.CombColider = Engine.Template(Sprite("CombColider", -0.74f, 4.26f, 1.48f, 1.48f, "CombColider").With<CombHitColider>());
+			inv.CombColider2 = Engine.Template(Sprite("CombColider2", -2.22f, 4.26f, 1.48f, 1.48f, "CombColider2").With<CombHitColider>());
+			inv.CombColider3 = Engine.Template(Sprite("CombColider3", -3.7f, 4.26f, 1.48f, 1.48f, "CombColider3").With<CombHitColider>());
 		}
 
 		/// <summary>A page of text pressed to close it.</summary>

@@ -83,13 +83,26 @@ namespace Tests
 			Assert.True(GameObject.Find("drown").GetComponent<SpriteRenderer>().enabled);
 		}
 
+		/// <summary>A new game with the doll in the pram, the crucifix, the hook and the rope in the open bag.</summary>
+		void HookAndRopeTaken()
+		{
+			Do("press NewGameBut", "scene Scane5", "tap dollColider", "scene Scane4", "tap pram", "press BagBut", "slot 1", "tap DollColider1(Clone)",
+				"scene Scane10", "tap hookSpot", "scene Scane9", "tap hanged");
+		}
+
+		/// <summary>Hook and rope, just taken, tied in the bag, then the well's key taken with them.</summary>
+		void TieThemAndTakeTheWellKey()
+		{
+			Assert.Contains("bag: [1] crest  [2] hook*  [3] hang", Do("slot 2"));
+			Assert.Contains("bag: [1] crest  [2] hookAndHang", Do("slot 3"));
+			Do("scene Scane6", "wait 5", "slot 2", "tap hand");
+		}
+
 		[Fact]
 		public void WellKeyTakenWithHookAndRope()
 		{
-			Do("press NewGameBut", "scene Scane4", "tap pram", "scene Scane6", "wait 5");
-			// Hook and rope are tied together by code outside this commit.
-			Inventory.combinv = true;
-			Do("press BagBut", "slot 2", "tap hand");
+			HookAndRopeTaken();
+			TieThemAndTakeTheWellKey();
 			Assert.True(Inventory.keyinv);
 			Assert.False(Inventory.combinv);
 			Assert.Contains("bag: [1] crest  [2] key", Do("wait 1"));
@@ -98,12 +111,13 @@ namespace Tests
 		[Fact]
 		public void CrucifixDroppedIntoTheWellAndTakenBack()
 		{
-			Do("press NewGameBut", "scene Scane4", "tap pram", "scene Scane6", "wait 5", "press BagBut", "slot 1", "tap 6");
+			HookAndRopeTaken();
+			Do("scene Scane6", "wait 5", "slot 1", "tap 6");
 			Assert.True(CrestDrop.crestDrop);
 			Assert.False(crestHit.crestInventory);
-			// Hook and rope are tied together by code outside this commit.
-			Inventory.combinv = true;
-			Do("wait 1", "slot 1", "tap curf");
+			// The tap on the hook's slot that ties them also selects the tied item there.
+			Assert.Contains("bag: [1] hookAndHang*", Do("wait 1", "slot 2", "slot 1"));
+			Do("tap curf");
 			Assert.True(crestHit.crestInventory);
 			Assert.False(CrestDrop.crestDrop);
 		}
@@ -117,12 +131,11 @@ namespace Tests
 		[Fact]
 		public void BasementLockRefusesWithoutTheKeyAndOpensWithIt()
 		{
-			Do("press NewGameBut", "scene Scane4", "tap pram", "scene Scane9");
+			HookAndRopeTaken();
 			Assert.Contains("sound: cellar", Do("tap cellar"));
 			Assert.True(OpenDoor.textLock);
-			// The key comes from the well once hook and rope are tied, which is outside this commit.
-			Inventory.keyinv = true;
-			Do("press BagBut", "slot 2");
+			TieThemAndTakeTheWellKey();
+			Do("scene Scane9", "slot 2");
 			string opened = Do("tap cellar");
 			Assert.Contains("sound: OpenDoorSound", opened);
 			Assert.DoesNotContain("buttons:", opened);
