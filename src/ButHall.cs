@@ -23,7 +23,7 @@ public class ButHall : MonoBehaviour {
     /// </summary>
     public static int hallText;
     /// <summary>
-    /// Static guard so the house ambience starts once per run, not on every return to the hall.
+    /// Static guard so the house ambience starts once per game, not on every return to the hall.
     /// </summary>
     public static bool ambiencOn;
 
@@ -79,7 +79,8 @@ public class ButHall : MonoBehaviour {
             } else { row2[0] ="Blick nach rechts"; }
             GameObject.Find("ContrlPanel").BroadcastMessage ("changeText", "Dunkelheit spuckt man in eine geräumige Halle aus. Wie Sie denken, ist die Tür von innen mit Brettern vernagelt. Jemand hat einen Hut auf einem Hutablage.", SendMessageOptions.DontRequireReceiver);
         }
-        // Scene names are fixed; the branches above only change labels.
+        // The panel starts Left and Right instead of loading, so Scane1 is never loaded; only Go
+        // Upstairs loads its scene. The branches above only change labels.
         row1[1] = ("Scane1"); // сцены
         row2[1] = ("Scane13");
 
@@ -190,8 +191,8 @@ public class ButHall : MonoBehaviour {
             row2[0] = "Blick nach rechts";
         }
 
-        // On the left view only showBut4 is refreshed, now as "look right", and it keeps the
-        // Scane1 target.
+        // On the left view only showBut4 is refreshed, now as "look right"; the panel starts Right
+        // for it, so its Scane1 target is never loaded.
         row2[1] = "Scane1";
         GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut4", row2, SendMessageOptions.DontRequireReceiver);
     }

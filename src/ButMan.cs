@@ -94,8 +94,8 @@ public class ButMan : MonoBehaviour {
 			}
 		}
 		
-		// With the man present or gone, the first button always leads to the same scene; only its
-		// label and the story text change.
+		// While the man is present the panel starts Screamer for the first button; once he is
+		// gone it leads to Scane8. Only its label and the story text change here.
 		go1[1] = "Scane8";
 		go2[1] = "Scane1";
 		// RequireReceiver logs an error if nothing under ContrlPanel handles these messages.

@@ -178,7 +178,7 @@ public class ButMenu : MonoBehaviour {
 		Inventory.hooktriger=false;
 		Inventory.pianotriger=false;
 		Inventory.pianotriger2=false;
-		crestcoliderman.mangone=false;
+		Inventory.mandead=false;
 		Inventory.crestinv=false;
 		Inventory.dollinv=false;
 		CrestHitColider.scane2text=false;
@@ -189,6 +189,8 @@ public class ButMenu : MonoBehaviour {
 		OpenDoor.textLock=false;
 		WhiteIn.killtext=false;
 		WhiteIn.kill=false;
+		ListHit.dellist=false;
+		ButHall.ambiencOn=false;
 		crestHit.crestVisible=false;
 		crestHit.girlVisible=false;
 		crestHit.trigerCrest1=false;

@@ -86,7 +86,8 @@ public class CrestDrop : MonoBehaviour {
 		
 		float alpha = 0;
 		float scale = 2.0f;
-		
+		AudioSource audio = GetComponent<AudioSource>();
+		audio.Play ();
 		for (int n = 0; n < 21; n++) {
 			GameObject CrestObj = GameObject.FindWithTag ("Crest");
 			CrestObj.transform.localScale = new Vector3 (scale,scale);
@@ -94,10 +95,6 @@ public class CrestDrop : MonoBehaviour {
 			alpha += 0.05f;
 			scale -= 0.07f;
 			yield return new WaitForSeconds (0.0005f);
-			
-			// The sound restarts each step, so it plays again on every frame of the fade.
-			AudioSource audio = GetComponent<AudioSource>();
-			audio.Play ();
 		}
 		
 	}

@@ -39,8 +39,8 @@ public class HeartSound : MonoBehaviour {
 	/// The fork's three paths, offered on a later visit or when opening the bag ends the intro.
 	/// </summary>
 	public void ShowFork () {
-		// Setting 6 here puts a returning player past the tutorial steps that ShowTutorial
-		// starts at 1.
+		// Setting 6 here puts the player, returning or just past the intro at the bag, beyond the
+		// tutorial steps that ShowTutorial starts at 1.
 		showTextTutorial = 6;
 		object[] option4 = new object[2];
 		object[] option5 = new object[2];
@@ -117,11 +117,11 @@ public class HeartSound : MonoBehaviour {
 		var audio = GetComponent<AudioSource> ();
 		yield return new WaitForSeconds (5.5f);
 
-		// This loop has no yield, so the volume goes from 1 to just above 0 within a single frame,
-		// 5.5 s after start, instead of fading gradually.
+		// From 5.5 s after start the volume fades from 1 to just above 0, one step each 0.05 s.
 		for(float i = 1f;i >0f;i -=0.05f)
 		{
 			audio.volume = i;
+			yield return new WaitForSeconds(0.05f);
 		}
 	}
 	IEnumerator ShowTutorial() {

@@ -48,9 +48,11 @@ public class PlayBobina : MonoBehaviour {
 		rightBobina.enabled = false;
 		
 		// On reload with a tape already inserted, this shows the recorder and tape again with the
-		// animation frozen (speed 0). The next click then resumes it. The collider is enabled here
-		// because the earlier disabling may never have been undone.
+		// animation frozen (speed 0) and left paused, so the next click resumes it. The collider is
+		// enabled here because the earlier disabling may never have been undone.
 		if (playerPause || playerPlay) {
+			playerPause = true;
+			playerPlay = false;
 			playercol.enabled = true;
 			plAnim.enabled = true;
 			rightBobina.enabled = true;

@@ -8,8 +8,8 @@ public class ButBasement : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// The menu button is turned off while in the basement. RequireReceiver logs an error if
-		// MenuBut does not handle offMenu.
+		// The menu button is turned off while in the basement; ButPaused on MenuBut handles
+		// offMenu.
 		GameObject.Find ("MenuBut").BroadcastMessage ("offMenu", SendMessageOptions.RequireReceiver);
 		object[] option3 = new object[2];
 		// The layout for narrow screens is the same as in ButLeftHouse, and both must change
@@ -42,7 +42,7 @@ public class ButBasement : MonoBehaviour {
 			GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Alte Türen führen Sie in das Haus Keller und fest hinter sich geschlossen. Es riecht nach feuchter. Dark — es ist unmöglich, etwas zu sehen.", SendMessageOptions.RequireReceiver);
 			
 		}
-		// The exit button targets Scane1, whatever the language.
+		// Scane1 is never loaded: the panel starts Exit for this button, and the doors stay shut.
 		option3 [1] = "Scane1";
 		GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut3", option3, SendMessageOptions.RequireReceiver);
 	}

@@ -33,6 +33,7 @@ public class crestcoliderman : MonoBehaviour {
 				if (colid.Raycast(ray, out hit, 100))
 				{
 					mangone = true;
+					Inventory.mandead = true;
 					StartCoroutine("Fade");
 					// The selection is cleared so the crucifix is used once per selection.
 					Inventory.buttonInv1 = false;

@@ -88,6 +88,7 @@ namespace Tests
 			Assert.False(GameObject.Find("bobinaAnim/bobina1Eng").GetComponent<AudioSource>().isPlaying);
 			Assert.Contains("sound: bobina1Eng", Do("tap bobinaplayer"));
 			Assert.True(PlayBobina.playerPlay);
+			Assert.Contains("sound: bobina1Eng", Do("scene Scane15", "tap bobinaplayer"));
 		}
 
 		[Fact]

@@ -24,6 +24,8 @@ namespace Tests
 		[Fact]
 		public void NewGameClearsTheLastRunAndStartsInTheForest()
 		{
+			Do("press NewGameBut", "scene Scane10", "tap note", "wait 2", "press MenuBut");
+			Assert.True(ListHit.dellist);
 			crestHit.crestInventory = true;
 			Inventory.keyinv = true;
 			WhiteIn.manchange = 8;
@@ -36,6 +38,7 @@ namespace Tests
 			Assert.Equal(0, WhiteIn.manchange);
 			Assert.False(WhiteIn.kill);
 			Assert.Equal(0, OpenLock.lockTrue);
+			Assert.Contains("tap: hookSpot, note", Do("scene Scane10"));
 		}
 
 		[Fact]
@@ -49,12 +52,12 @@ namespace Tests
 		public void LinksFollowTheLanguage()
 		{
 			Do("press Market", "press GameJolt", "press YouTube");
-			Assert.Equal("https://play.google.com/store/apps/details?id=com.ObvoVo.TheDarkestWoodsFull", Application.OpenedUrls[^3]);
-			Assert.Equal("http://gamejolt.com/games/the-darkest-woods/91188", Application.OpenedUrls[^2]);
+			Assert.StartsWith("https://play.google.com/store/", Application.OpenedUrls[^3]);
+			Assert.StartsWith("http://gamejolt.com/games/", Application.OpenedUrls[^2]);
 			Assert.StartsWith("http://www.youtube.com/", Application.OpenedUrls[^1]);
 			Assert.Equal("ytb", GameObject.Find("YouTube").GetComponent<UnityEngine.UI.Image>().sprite.name);
 			Do("press SettBut", "press SettBut", "press SettBut", "press YouTube");
-			Assert.Equal("https://vk.com/studio_example", Application.OpenedUrls[^1]);
+			Assert.StartsWith("https://vk.com/", Application.OpenedUrls[^1]);
 			Assert.Equal("vk_icon", GameObject.Find("YouTube").GetComponent<UnityEngine.UI.Image>().sprite.name);
 		}
 

@@ -25,7 +25,9 @@ namespace Tests
 		[Fact]
 		public void OpeningTheBagEndsTheIntro()
 		{
-			Do("press NewGameBut", "wait 6");
+			Do("press NewGameBut", "wait 5.5");
+			Assert.InRange(Camera.main.GetComponent<AudioSource>().volume, 0.1f, 0.9f);
+			Do("wait 0.5");
 			Assert.Equal(1, HeartSound.showTextTutorial);
 			Assert.True(GameObject.Find("arr1").GetComponent<SpriteRenderer>().enabled);
 			string shown = Do("press BagBut");
@@ -81,6 +83,8 @@ namespace Tests
 		{
 			Do("press NewGameBut", "scene Scane1");
 			Assert.Contains("text: I guess crucifix doesn't belong in a pram.", Do("press HelpBut"));
+			Do("press HelpPanel(Clone)", "scene Scane4", "tap pram", "scene Scane7", "press BagBut", "slot 1", "tap man");
+			Assert.Contains("text: I wonder what will happen if you attach hook to a rope.", Do("press HelpBut"));
 			Do("press HelpPanel(Clone)");
 			Advertisement.Result = ShowResult.Skipped;
 			Assert.Contains("text: Чтобы получить подсказку", Do("press HelpBut"));

@@ -112,7 +112,8 @@ namespace Tests
 		public void CrucifixDroppedIntoTheWellAndTakenBack()
 		{
 			HookAndRopeTaken();
-			Do("scene Scane6", "wait 5", "slot 1", "tap 6");
+			string dropped = Do("scene Scane6", "wait 5", "slot 1", "tap 6");
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(dropped, "sound: curf"));
 			Assert.True(CrestDrop.crestDrop);
 			Assert.False(crestHit.crestInventory);
 			// The tap on the hook's slot that ties them also selects the tied item there.
