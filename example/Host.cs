@@ -101,10 +101,13 @@ namespace Example
 			Engine.Log.Clear();
 		}
 
-		/// <summary>A tap on the centre of the named object's collider, through the main camera.</summary>
+		/// <summary>What the tap: line lists: an active object with an enabled collider.</summary>
+		static bool Tappable(GameObject g) { return g.activeInHierarchy && g.GetComponent<Collider>() is Collider c && c.enabled; }
+
+		/// <summary>A tap on the centre of the named object's collider, through the main camera: the tappable one of that name, else the one found by name or path.</summary>
 		static string Tap(string name)
 		{
-			GameObject go = GameObject.Find(name);
+			GameObject go = Engine.Live().FirstOrDefault(g => g.name == name && Tappable(g)) ?? GameObject.Find(name);
 			Collider collider = go?.GetComponent<Collider>();
 			Camera cam = Camera.main;
 			if (collider == null) return "nothing called " + name + " to tap";
@@ -140,7 +143,7 @@ namespace Example
 			var bag = GUI.Draws.Where(d => d.kind == "texture" && d.texture != "slot").OrderBy(d => d.rect.x)
 				.Select(d => "[" + Math.Round(d.rect.x / (Screen.width / 12f) - 2) + "] " + d.texture + (d.color == Color.gray ? "*" : "")).ToList();
 			if (GUI.Draws.Count > 0) sb.AppendLine("bag: " + (bag.Count > 0 ? string.Join("  ", bag) : "empty"));
-			var tappable = Engine.Live().Where(g => g.activeInHierarchy && g.GetComponent<Collider>() is Collider c && c.enabled).Select(g => g.name).ToList();
+			var tappable = Engine.Live().Where(Tappable).Select(g => g.name).ToList();
 			if (tappable.Count > 0) sb.AppendLine("tap: " + string.Join(", ", tappable));
 			foreach (string line in heard) sb.AppendLine(line);
 			heard.Clear();

@@ -114,7 +114,7 @@ namespace Tests
 			Assert.True(GameObject.Find("lockRight/num7/num1").GetComponent<SpriteRenderer>().enabled);
 			Do("tap lockRight/num7");
 			Assert.False(Number7.num7Gues);
-			for (int i = 0; i < 5; i++) Do("tap lockRight/num8");
+			for (int i = 0; i < 5; i++) Do("tap num8");
 			Assert.True(Number8.num8Gues);
 		}
 
