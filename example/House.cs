@@ -134,7 +134,7 @@ namespace Example
 			Pic("manScreamer", 0, -10.14f, true, "ManScreamer");
 			Obj("screamer").With<AudioSource>().With<ManBasmentSreamer>();
 			Sprite("posterOn", -5, 2).With<AudioSource>().With<PosterColid>();
-			Sprite("poster", -2, 0, 3, 3).Off().GetComponent<SpriteRenderer>().enabled = false;
+			Sprite("poster", -2, 0, 8, 6).Off().GetComponent<SpriteRenderer>().enabled = false;
 			White();
 			Obj("deadScane2").With<deadScane2>();
 		}

@@ -79,10 +79,10 @@ public class ButHall : MonoBehaviour {
             } else { row2[0] ="Blick nach rechts"; }
             GameObject.Find("ContrlPanel").BroadcastMessage ("changeText", "Dunkelheit spuckt man in eine geräumige Halle aus. Wie Sie denken, ist die Tür von innen mit Brettern vernagelt. Jemand hat einen Hut auf einem Hutablage.", SendMessageOptions.DontRequireReceiver);
         }
-        // The panel starts Left and Right instead of loading, so Scane1 is never loaded; only Go
-        // Upstairs loads its scene. The branches above only change labels.
+        // Scane1 is the hall's own target: the panel starts Left and Right for it instead of
+        // loading, so Scane1 is never loaded; only Go Upstairs loads its scene, as in Left().
         row1[1] = ("Scane1"); // сцены
-        row2[1] = ("Scane13");
+        row2[1] = right ? "Scane13" : "Scane1";
 
         // The left button only exists on the right-hand view, so showBut3 is sent only when right
         // is true.

@@ -61,11 +61,12 @@ public class ContrlPanel : MonoBehaviour {
 
 	/// <summary>
 	/// Buttons whose action stays in the scene start the camera script's coroutine instead of
-	/// loading their scene.
+	/// loading their scene. In the hall, look right carries the hall's own target (Scane1), which
+	/// stays until its pan ends, so a second press during the pan does not load a scene.
 	/// </summary>
 	void Press (int number) {
 		Camera cam = Camera.main;
-		if (cam.GetComponent<ButHall>() != null && (number == 3 || number == 4 && !ButHall.right)) {
+		if (cam.GetComponent<ButHall>() != null && (number == 3 || number == 4 && scenes[4] == "Scane1")) {
 			cam.GetComponent<ButHall>().StartCoroutine(number == 3 ? "Left" : "Right");
 		} else if (cam.GetComponent<ButBasement>() != null && number == 3) {
 			cam.GetComponent<ButBasement>().StartCoroutine("Exit");

@@ -69,7 +69,7 @@ public class HandShow : MonoBehaviour {
             if (Inventory.lang == 4) {
                 GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Von der Brunnenanlage bläst Feuchtigkeit. Dies ist eine zweifelhafte Idee, dass Wasser zu trinken.", SendMessageOptions.DontRequireReceiver);
             }
-			// Same y as the end of Fade, but z is -9.2 here against -0.5 there.
+			// The same place as the end of Fade.
 			GameObject HandKey = GameObject.FindWithTag ("HandKey");
 			HandKey.transform.position = new Vector3 (-0.49f, -0.65f, -9.2f);
 		} else if (Inventory.keyinv == true) {
@@ -140,7 +140,7 @@ public class HandShow : MonoBehaviour {
 		}
 	
 		// The final position is set exactly, because float steps can stop short of it.
-		HandKey.transform.position = new Vector3 (-0.49f, -0.65f, -0.5f);
+		HandKey.transform.position = new Vector3 (-0.49f, -0.65f, -9.2f);
 		// Set only after the rise, so leaving the scene earlier replays it on return.
 		handshow = true;
 

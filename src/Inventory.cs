@@ -2322,7 +2322,7 @@ public class Inventory : MonoBehaviour
             {
                 text.text = "Я где-то уже видел эти фигуры на столбах. Кажется в одной из комнат, или в двух..";
             }
-            else if (LookHore.takeListHore && BathroomGhost.OpenBathroom && !AtticStolbs.WormDead && !ShowJanitor.LeverOpen)
+            else if (LookHore.takeListHore && BathroomGhost.OpenBathroom && !AtticStolbs.WormDead && !ShowJanitor.LeverOpen && ShowJanitor.numPoster >= 3)
             {
                 text.text = "Бабушка говорила, что лучшее средство от ржавчины — сода с водой.";
             }
@@ -2410,7 +2410,7 @@ public class Inventory : MonoBehaviour
             {
                 text.text = "This symbols on pillars seems familiar. I think i saw them in one of those rooms... or in a couple rooms...";
             }
-            else if (LookHore.takeListHore && BathroomGhost.OpenBathroom && !AtticStolbs.WormDead && !ShowJanitor.LeverOpen)
+            else if (LookHore.takeListHore && BathroomGhost.OpenBathroom && !AtticStolbs.WormDead && !ShowJanitor.LeverOpen && ShowJanitor.numPoster >= 3)
             {
                 text.text = "The grandmother said that the best cure for rust - soda water.";
             }
@@ -2497,7 +2497,7 @@ public class Inventory : MonoBehaviour
             {
                 text.text = "Ces symboles sur ces piliers me semblent familiers. Je pense les avoir vus dans une de ces chambres... ou dans deux chambres...";
             }
-            else if (LookHore.takeListHore && BathroomGhost.OpenBathroom && !AtticStolbs.WormDead && !ShowJanitor.LeverOpen)
+            else if (LookHore.takeListHore && BathroomGhost.OpenBathroom && !AtticStolbs.WormDead && !ShowJanitor.LeverOpen && ShowJanitor.numPoster >= 3)
             {
                 text.text = "De la soude - Grand-mère disait que c'était le meilleur traitement contre la rouille.";
             }
@@ -2584,7 +2584,7 @@ public class Inventory : MonoBehaviour
             {
                 text.text = "Irgendwo hatte ich diese Zahlen auf den Säulen zu sehen.In ein oder zwei Zimmer...";
             }
-            else if (LookHore.takeListHore && BathroomGhost.OpenBathroom && !AtticStolbs.WormDead && !ShowJanitor.LeverOpen)
+            else if (LookHore.takeListHore && BathroomGhost.OpenBathroom && !AtticStolbs.WormDead && !ShowJanitor.LeverOpen && ShowJanitor.numPoster >= 3)
             {
                 text.text = "Die Großmutter sagte, dass das beste Mittel gegen Rost — Soda mit Wasser.";
             }

@@ -157,7 +157,7 @@ public class LeftMapColid : MonoBehaviour {
             renderBlur.color = new Color(1, 1, 1, a);
         }
         LeftMapColider.enabled = true; //возврат кликов для мапы и задней кнопки
-        ListColid.enabled = true;
+        if (!Inventory.diaryinv) {ListColid.enabled = true;}
         if (Inventory.lang == 1) {
             GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Вы уже по привычке заряжаете револьвер, в этом проклятом доме нельзя ходить с пустым барабаном.", SendMessageOptions.DontRequireReceiver);
         }

@@ -108,8 +108,8 @@ public class LookHore : MonoBehaviour
                 openBoxCol.enabled = false;
                 openBoxRen.enabled = false;
                 EmptyBoxRen.enabled = false;
-                // The sound and the loading itself (in StopBlur2) need the gun in inventory. The
-                // narration below is sent in every case, even when nothing was loaded.
+                // The sound, the narration and the loading itself (in StopBlur2) need the gun in
+                // inventory, not yet loaded, and the worm alive.
                 if(Inventory.gunActive == false && Inventory.gunInv == true && AtticStolbs.WormDead == false)
                 {
                     AudioSource audio3 = GameObject.Find("love2").GetComponent<AudioSource>();
@@ -118,21 +118,24 @@ public class LookHore : MonoBehaviour
                 GameObject.Find("ContrlPanel").BroadcastMessage("ShowControls", SendMessageOptions.DontRequireReceiver);
                 GameObject.Find("ContrlPanel").BroadcastMessage("Showbut4", SendMessageOptions.DontRequireReceiver);
                 StartCoroutine("StopBlur2");
-                if (Inventory.lang == 1)
+                if(Inventory.gunActive == false && Inventory.gunInv == true && AtticStolbs.WormDead == false)
                 {
-                    GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы вставляете пулю в револьвер и прокручиваете барабан — хоть какое-то чувство безопасности.", SendMessageOptions.DontRequireReceiver);
-                }
-                if (Inventory.lang == 2)
-                {
-                    GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You load the gun and spin the barrel, you feel more safe now.", SendMessageOptions.DontRequireReceiver);
-                }
-                if (Inventory.lang == 3)
-                {
-                    GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu recharges le revolver et fait tourner le barillet, tu te sens un peu plus en sécurité maintenant.", SendMessageOptions.DontRequireReceiver);
-                }
-                if (Inventory.lang == 4)
-                {
-                    GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie legen eine Kugel in die Revolvertrommel und blättern. Es gibt ein Gefühl der Sicherheit.", SendMessageOptions.DontRequireReceiver);
+                    if (Inventory.lang == 1)
+                    {
+                        GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы вставляете пулю в револьвер и прокручиваете барабан — хоть какое-то чувство безопасности.", SendMessageOptions.DontRequireReceiver);
+                    }
+                    if (Inventory.lang == 2)
+                    {
+                        GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You load the gun and spin the barrel, you feel more safe now.", SendMessageOptions.DontRequireReceiver);
+                    }
+                    if (Inventory.lang == 3)
+                    {
+                        GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu recharges le revolver et fait tourner le barillet, tu te sens un peu plus en sécurité maintenant.", SendMessageOptions.DontRequireReceiver);
+                    }
+                    if (Inventory.lang == 4)
+                    {
+                        GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie legen eine Kugel in die Revolvertrommel und blättern. Es gibt ein Gefühl der Sicherheit.", SendMessageOptions.DontRequireReceiver);
+                    }
                 }
             }
 

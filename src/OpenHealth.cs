@@ -40,7 +40,7 @@ public class OpenHealth : MonoBehaviour
         bobinaAud = bobina2.GetComponent<AudioSource>();
         ClosedHealth = HealthClose.GetComponent<AudioSource>();
         // Runs after every lookup above, so bobina2 is destroyed only after its components are
-        // cached; the cached references must not be used after this point.
+        // cached; Update leaves the cached coil references alone once bobinaHealthDel is set.
         if (bobinaHealthDel == true)
         {
             Destroy(bobina2);
@@ -83,9 +83,9 @@ public class OpenHealth : MonoBehaviour
                         HealthOped.Play();
                         HealthCloseren.enabled = false;
                         HealthOpenren.enabled = true;
-                        // The coil is shown only while fewer than three coils are held; at three
-                        // or more the kit opens empty.
-                        if (Inventory.bobinaKol < 3)
+                        // The coil is shown only while fewer than three coils are held and it is
+                        // still in the kit; otherwise the kit opens empty.
+                        if (Inventory.bobinaKol < 3 && !bobinaHealthDel)
                         {
                             bobina2Ren.enabled = true;
                             bobina2Col.enabled = true;
@@ -115,9 +115,10 @@ public class OpenHealth : MonoBehaviour
                 HealthOpenren.enabled = false;
                 HealthCloseCol.enabled = false;
                 HealthOpenCol.enabled = false;
-                if (Inventory.bobinaKol < 3)
+                if (Inventory.bobinaKol < 3 && !bobinaHealthDel)
                 {
                     bobina2Ren.enabled = false;
+                    bobina2Col.enabled = false;
                 }
                 // Time restores the hall, phone and map colliders after 0.5 s, so the click that
                 // closed the close-up cannot reopen it in the same frame.
@@ -127,7 +128,7 @@ public class OpenHealth : MonoBehaviour
             }
 
         }
-        if (Input.GetMouseButtonDown(0) && Inventory.bobinaKol <3)
+        if (Input.GetMouseButtonDown(0) && Inventory.bobinaKol <3 && !bobinaHealthDel)
         {
             if (bobina2Col.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out Hit, 100.0f))
             {

@@ -28,14 +28,17 @@ public class OpenLock : MonoBehaviour {
 		safeRen = safe.GetComponent<SpriteRenderer>();
 		leftAud = Left.GetComponent<AudioSource>();
 		RightTran = GetComponent<Transform>();
+		// A reloaded dial starts at 0°; it is turned to the kept net click count so the two agree.
+		RightTran.eulerAngles = new Vector3(0, 0, 36f * lockTrue);
 	}
 	
 	void Update () {
-		// While the "201" sprite is visible, the dial is reset to 0° and combination progress is
-		// cleared every frame.
+		// While the "201" sprite is visible, the dial is reset to 0° and combination progress and
+		// the net click count are cleared every frame.
 		if(safeRen.enabled){
 			RightTran.eulerAngles = new Vector3(0, 0, 0);
 			openLock = 0;
+			lockTrue = 0;
 		}
 		// The safe opens at stage 4 only if one of the LookMashinka keys is set. Stage 5 stops it
 		// from triggering again.
@@ -54,9 +57,9 @@ public class OpenLock : MonoBehaviour {
 			leftAud.Play();
 			StartCoroutine("Time");
 			lockTrue++;
-			// Any right click at stage 0 advances, whatever lockTrue is. lockTrue itself is never
-			// reset here.
-			if(lockTrue == 2 || openLock == 0){
+			// Stage 0 advances when a right click brings the dial to 1; later stages wait for
+			// their own positions below.
+			if(lockTrue == 1 && openLock == 0){
 				openLock++;
 			}
 			if(lockTrue == -2 && openLock == 2){
@@ -71,7 +74,7 @@ public class OpenLock : MonoBehaviour {
 			leftAud.Play();
 			StartCoroutine("Time");
 			lockTrue--;
-			// Stages are taken in order: 0→1 on a right click, 1→2 at -3 on a left click, 2→3 at
+			// Stages are taken in order: 0→1 at 1 on a right click, 1→2 at -3 on a left click, 2→3 at
 			// -2 on a right click, and 3→4 at -10 on a left click.
 			if(openLock == 1 && lockTrue == -3){
 				openLock++;

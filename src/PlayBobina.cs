@@ -134,6 +134,8 @@ public class PlayBobina : MonoBehaviour {
 				}
 				
 				if (Inventory.bobinaKol == 2) {
+					// The tape before it stops, playing or paused, so two recordings never overlap.
+					bobina1RusAud.Stop (); bobina1EngAud.Stop ();
 					if (Inventory.lang == 1) {
 						bobina2RusAud.Play ();
 						key3found = true;
@@ -155,6 +157,7 @@ public class PlayBobina : MonoBehaviour {
 				}
 				
 				if (Inventory.bobinaKol == 3) {
+					bobina2RusAud.Stop (); bobina2EngAud.Stop ();
 					if (Inventory.lang == 1) {
 						bobina3RusAud.Play ();
 						key4found = true;
@@ -176,6 +179,7 @@ public class PlayBobina : MonoBehaviour {
 				}
 				
 				if (Inventory.bobinaKol == 4) {
+					bobina3RusAud.Stop (); bobina3EngAud.Stop ();
 					if (Inventory.lang == 1) {
 						bobina4RusAud.Play ();
 						key5found = true;

@@ -53,11 +53,13 @@ public class PosterColid : MonoBehaviour
 				if (Inventory.lang == 4) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Foto von der Familie des Besitzers des Hauses, scheinbar — Hotel. Alle Personen, außer dem Gesicht Junge, verdorben. Das Gesicht des Jungen scheint Ihnen vertraut.", SendMessageOptions.DontRequireReceiver);
 				}
-				
+				// The poster just shown may cover the same point, so this click stops here and
+				// cannot also close it.
+				return;
 			}
 		}
-		// Checked after the open branch; it only hits when the poster's own collider was enabled
-		// before this frame's click.
+		// Checked after the open branch, which returns, so it only hits when the poster's own
+		// collider was enabled before this frame's click.
 		if (Input.GetMouseButtonDown (0)) {            
 			RaycastHit hit;            
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);            

@@ -51,8 +51,9 @@ public class Water : MonoBehaviour {
 					waterAud.Play();
 					waterAnim.enabled = true;
 					// Stopping by name first keeps two fades from running at once and fighting
-					// over the alpha.
+					// over the alpha, and a pending fade-out from disabling the running animator.
 					StopCoroutine("Time");
+					StopCoroutine("Time2");
 					StartCoroutine ("Time");
 					if(Inventory.lang == 1){
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Вода есть, но она темноватого цвета. Не думаю, что стоит ее пить.", SendMessageOptions.DontRequireReceiver);
@@ -122,7 +123,8 @@ public class Water : MonoBehaviour {
 
 		waterCol.enabled = true;
 
-		// The sound stops only after the fade-out, and the animator is disabled 1.5 s later.
+		// The sound stops only after the fade-out, and the animator is disabled 1.5 s later unless
+		// the tap is turned on again before then.
 		waterAud.Stop();
 
 		yield return new WaitForSeconds (1.5f);

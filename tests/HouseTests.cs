@@ -36,9 +36,13 @@ namespace Tests
 			Do("press BagBut", "slot 1", "tap medkit2");
 			Assert.True(KeyHealth.HealthOpened);
 			Assert.Contains("sound: OpenHealth", Do("tap medkit2"));
-			Do("tap bobina2");
+			// Closed with the coil left inside, the kit leaves nothing to tap in the hall.
+			Assert.DoesNotContain("bobina2", Do("tap medkit1"));
+			Do("tap OpenHealth", "tap medkit2", "tap bobina2");
 			Assert.True(Inventory.bobinaInv);
 			Assert.Equal(1, Inventory.bobinaNum);
+			// Opened again, the kit is empty.
+			Assert.DoesNotContain("bobina2", Do("tap medkit1", "tap OpenHealth", "tap medkit2"));
 		}
 
 		[Fact]
@@ -89,6 +93,10 @@ namespace Tests
 			Assert.Contains("sound: bobina1Eng", Do("tap bobinaplayer"));
 			Assert.True(PlayBobina.playerPlay);
 			Assert.Contains("sound: bobina1Eng", Do("scene Scane15", "tap bobinaplayer"));
+			// The second tape, found by code outside this commit, stops the first.
+			Inventory.bobinaInv = true; Inventory.bobinaNum = 1; HoldFirst();
+			Assert.Contains("sound: bobina2Eng", Do("slot 1", "tap bobinaplayer"));
+			Assert.False(GameObject.Find("bobinaAnim/bobina1Eng").GetComponent<AudioSource>().isPlaying);
 		}
 
 		[Fact]
@@ -97,13 +105,30 @@ namespace Tests
 			Do("press NewGameBut", "scene Scane15", "tap Right");
 			for (int i = 0; i < 4; i++) Do("tap triangle");
 			Do("tap Right");
-			for (int i = 0; i < 8; i++) Do("tap triangle");
+			// Turning right past the next position to 2 does not skip a stage.
+			for (int i = 0; i < 4; i++) Do("tap Right");
+			Assert.Equal(3, OpenLock.openLock);
+			for (int i = 0; i < 12; i++) Do("tap triangle");
 			Assert.Equal(4, OpenLock.openLock);
 			Assert.False(OpenLock.lockOpen);
 			// The combination's key word is typed on the typewriter by code outside this commit.
 			LookMashinka.keyHandsome = true;
 			Do("wait 1");
 			Assert.True(OpenLock.lockOpen);
+		}
+
+		[Fact]
+		public void SafeDialCountsFromItsShownPosition()
+		{
+			Do("press NewGameBut", "scene Scane15", "tap triangle", "scene Scane15");
+			Assert.Equal(-36f, GameObject.Find("dial").transform.eulerAngles.z);
+			// The view that resets the dial is shown by code outside this commit.
+			var view = GameObject.Find("201").GetComponent<SpriteRenderer>();
+			view.enabled = true;
+			Do("wait 0.1");
+			view.enabled = false;
+			Do("tap Right");
+			Assert.Equal(1, OpenLock.openLock);
 		}
 
 		[Fact]
@@ -151,6 +176,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TapTurnedOnSoonAfterItWasTurnedOffRunsItsWater()
+		{
+			Do("press NewGameBut", "scene Scane14", "tap water", "wait 2", "tap water", "wait 0.2", "tap water", "wait 2");
+			Assert.True(Water.water);
+			Assert.True(GameObject.Find("water").GetComponent<Animator>().enabled);
+		}
+
+		[Fact]
 		public void MopTaken()
 		{
 			Do("press NewGameBut", "scene Scane16", "tap mop");
@@ -166,9 +199,10 @@ namespace Tests
 			Assert.Contains("text: ", Do("wait 0.5"));
 			Do("press SmallDiaryPage(Clone)", "wait 12");
 			Assert.False(GameObject.Find("girl").GetComponent<SpriteRenderer>().enabled);
+			Assert.DoesNotContain("You load the gun", Do("tap box", "tap love1", "tap love2"));
 			// The revolver is found by code outside this commit.
 			Inventory.gunInv = true;
-			Do("tap box", "tap love1", "tap love2");
+			Assert.Contains("You load the gun", Do("tap box", "tap love1", "tap love2"));
 			Assert.True(Inventory.gunActive);
 		}
 

@@ -62,6 +62,8 @@ namespace Tests
 			Assert.False(ButHall.right);
 			Assert.Contains("You see a barricaded door.", left);
 			Assert.Contains("buttons: [4] Look right", left);
+			// Pressed again while the view pans, look right still pans and loads no scene.
+			Assert.Contains("== Scane12 (12)", Do("press 4", "press 4"));
 		}
 
 		[Fact]
@@ -85,6 +87,10 @@ namespace Tests
 			Assert.Contains("text: I guess crucifix doesn't belong in a pram.", Do("press HelpBut"));
 			Do("press HelpPanel(Clone)", "scene Scane4", "tap pram", "scene Scane7", "press BagBut", "slot 1", "tap man");
 			Assert.Contains("text: I wonder what will happen if you attach hook to a rope.", Do("press HelpBut"));
+			Do("press HelpPanel(Clone)", "scene Scane19", "tap girl", "tap close_up_sit", "press SmallDiaryPage(Clone)");
+			// The bathroom is opened by code outside this commit; no poster is found yet.
+			BathroomGhost.OpenBathroom = true;
+			Assert.Contains("text: That strange womans note mentioned a whore of Babylon", Do("press HelpBut"));
 			Do("press HelpPanel(Clone)");
 			Advertisement.Result = ShowResult.Skipped;
 			Assert.Contains("text: Чтобы получить подсказку", Do("press HelpBut"));

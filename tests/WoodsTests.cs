@@ -154,6 +154,7 @@ namespace Tests
 			Do("wait 4");
 			Assert.Equal(8, WhiteIn.manchange);
 			Do("tap posterOn");
+			Assert.True(GameObject.Find("poster").GetComponent<SpriteRenderer>().enabled);
 			Assert.Contains("[4] Go Forth", Do("tap poster"));
 			Assert.Contains("== Scane12 (12)", Do("press 4"));
 		}
