@@ -25,11 +25,11 @@ public class ButBaby : MonoBehaviour {
 			p1.anchorMin = new Vector2(0f, 0.885f);
 			RectTransform p2 = GameObject.Find("BagBut").GetComponent<RectTransform>();
 			p2.anchorMin = new Vector2(0.9f, 0.885f);
-		}const int s = 2;
+		}
 		// Each button payload is {label, target scene name}; index 0 is set per language below,
 		// index 1 after.
-		object[] ch1 = new object[s];
-		object[] ch2 = new object[s];
+		object[] ch1 = new object[2];
+		object[] ch2 = new object[2];
 		if(Inventory.lang == 1){
 		ch1[0] = "Выйти из сарая";
 		ch2[0] = "Заглянуть в коляску";

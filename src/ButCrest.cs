@@ -15,8 +15,8 @@ public class ButCrest : MonoBehaviour {
 			p1.anchorMin = new Vector2(0f, 0.885f);
 			RectTransform p2 = GameObject.Find("BagBut").GetComponent<RectTransform>();
 			p2.anchorMin = new Vector2(0.9f, 0.885f);
-		}const int s = 2;
-		object[] chbut = new object[s];
+		}
+		object[] chbut = new object[2];
 		if(Inventory.lang == 1){
 			chbut[0] = "Отойти от коляски";
 			// The texts below can overlap: with putingDoll and textBaby both true, two changeText

@@ -19,9 +19,9 @@ public class ManBasmentSreamer : MonoBehaviour
 		// Started before the Find calls below, so the fade-out runs even if a later lookup in
 		// Start throws.
 		StartCoroutine ("AudOff");		
-		stepSound = (GameObject)GameObject.Find ("BasementBlur");		
-		mandeath = (GameObject)GameObject.Find ("deathman");
-		man = (GameObject)GameObject.Find ("man");
+		stepSound = GameObject.Find ("BasementBlur");		
+		mandeath = GameObject.Find ("deathman");
+		man = GameObject.Find ("man");
 		coliderMan = man.GetComponent<BoxCollider> ();
 		render = mandeath.GetComponent<SpriteRenderer> ();		
 		mansprite = man.GetComponent<SpriteRenderer> ();
@@ -31,7 +31,7 @@ public class ManBasmentSreamer : MonoBehaviour
 	}
 	IEnumerator AudOff ()
 	{
-		GameObject del = (GameObject)GameObject.Find ("forest_ambience");		
+		GameObject del = GameObject.Find ("forest_ambience");		
 		AudioSource delaud = del.GetComponent<AudioSource> ();
 		// Volume drops 0.02 every 0.05 s, about 50 steps or 2.5 s, before the ambience object is
 		// destroyed.
@@ -160,7 +160,7 @@ public class ManBasmentSreamer : MonoBehaviour
 	}
 	IEnumerator Fade ()
 	{
-		GameObject manScreamer = (GameObject)GameObject.FindWithTag ("ManScreamer");
+		GameObject manScreamer = GameObject.FindWithTag ("ManScreamer");
 		// 30 steps of 0.3336 raise the object from y -10.14 to about -0.13.
 		float i = -10.14f;
 		for (int step = 0; step < 30; step++) {

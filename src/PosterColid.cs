@@ -17,8 +17,8 @@ public class PosterColid : MonoBehaviour
 	
 	private void Start ()
 	{
-		posterObj = (GameObject)GameObject.Find ("poster");
-		posterBlur = (GameObject)GameObject.Find ("dark");		
+		posterObj = GameObject.Find ("poster");
+		posterBlur = GameObject.Find ("dark");		
 		posterOff = posterObj.GetComponent<BoxCollider> ();
 		posterOn = GetComponent<BoxCollider> ();
 		render = posterObj.GetComponent<SpriteRenderer> ();		
@@ -34,7 +34,6 @@ public class PosterColid : MonoBehaviour
 			// Opening is possible only once WhiteIn.manchange reaches 8, when the figure's death
 			// fade has finished.
 			if (posterOn.Raycast (ray, out hit, 100) && WhiteIn.manchange == 8) {				
-				SpriteRenderer render = posterObj.GetComponent<SpriteRenderer> ();
 				render.enabled = true;
 				posterOff.enabled = true;
 				// Swapping which collider is enabled means only one of the two click blocks can
