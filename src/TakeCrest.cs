@@ -133,20 +133,20 @@ public class TakeCrest : MonoBehaviour {
 
 	IEnumerator CrestVis() {
 
-		float rep1 = 1f;
-		float rep2 = 0.6f;
+		float alpha = 1f;
+		float scale = 0.6f;
 
 		// 21 steps: alpha falls from 1 to 0 and scale grows from 0.6 to about 2.0 (0.6 + 20 ×
 		// 0.07).
 		for (int i = 0; i < 21; i++) {
 			
 			GameObject CrestObj = GameObject.FindWithTag ("Crest");
-			CrestObj.transform.localScale = new Vector3 (rep2, rep2);
+			CrestObj.transform.localScale = new Vector3 (scale, scale);
 
-			render.color = new Color(1f, 1f, 1f, rep1);
+			render.color = new Color(1f, 1f, 1f, alpha);
 
-			rep1 -= 0.05f;
-			rep2 += 0.07f;
+			alpha -= 0.05f;
+			scale += 0.07f;
 			// A wait this short lasts at least one frame, so the animation runs about 21 frames.
 			yield return new WaitForSeconds (0.0005f);
 

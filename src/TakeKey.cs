@@ -183,15 +183,15 @@ public class TakeKey : MonoBehaviour {
 		yield return new WaitForSeconds (0.5f);
 		GameObject HandKey = GameObject.FindWithTag ("HandKey");
 
-		float rep3 = -0.65f;
-		float rep4 = -9.2399f;
-		// rep1 only counts steps: (-7.8 - -10.2) / 0.025 gives about 96 iterations, so y drops
+		float handY = -0.65f;
+		float handZ = -9.2399f;
+		// t only counts steps: (-7.8 - -10.2) / 0.025 gives about 96 iterations, so y drops
 		// about 1.9 and z about 0.96. Float accumulation can add or drop one step.
-		for (float rep1 = -10.2f; rep1 < -7.8f; rep1 += 0.025f) {
-			HandKey.transform.position = new Vector3 (-0.49f, rep3, rep4);
+		for (float t = -10.2f; t < -7.8f; t += 0.025f) {
+			HandKey.transform.position = new Vector3 (-0.49f, handY, handZ);
 
-			rep3 -= 0.02f;
-			rep4 -= 0.01f;
+			handY -= 0.02f;
+			handZ -= 0.01f;
 			yield return new WaitForSeconds (0.0005f);
 
 	}

@@ -42,39 +42,39 @@ public class WellScreamer : MonoBehaviour {
 			GameObject handScreamer = GameObject.FindWithTag ("HandKey");
 		GameObject crestdown = GameObject.Find ("curf");
 
-			float wep1 = 0.6f;
-			float wep3 = 0.68f;
-		float wep4 = -0.12f;
-			float wep5 = -0.49f;
-			float wep6 = -9.23f;
+			float scale = 0.6f;
+			float crestX = 0.68f;
+		float crestY = -0.12f;
+			float handY = -0.49f;
+			float handZ = -9.23f;
 
 
 
 		// About 29 steps of 0.05 s each. The figure grows from 2.1 to about 5, and hand and cross
 		// scale grow from 0.6 to about 1.18 while the cross drifts up and right.
-		for (float wep2 = 2.1f; wep2 < 5f; wep2 += 0.1f) {
+		for (float screamerScale = 2.1f; screamerScale < 5f; screamerScale += 0.1f) {
 
-			wellScreamer.transform.localScale = new Vector3 (wep2, wep2 - 0.1f);
+			wellScreamer.transform.localScale = new Vector3 (screamerScale, screamerScale - 0.1f);
 
-			handScreamer.transform.localScale = new Vector3 (wep1, wep1);
+			handScreamer.transform.localScale = new Vector3 (scale, scale);
 
-			crestdown.transform.localScale = new Vector3 (wep1, wep1);
-			crestdown.transform.position = new Vector3 (wep3, wep4, 0);
-			wep3 += 0.04f;
-			wep4 += 0.04f;
+			crestdown.transform.localScale = new Vector3 (scale, scale);
+			crestdown.transform.position = new Vector3 (crestX, crestY, 0);
+			crestX += 0.04f;
+			crestY += 0.04f;
 
 
-			wep1 += 0.02f;
+			scale += 0.02f;
 			yield return new WaitForSeconds (0.05f);
 
 		}
 
 		// About 20 steps: the hand moves down and back to roughly y -2.1 and z -11.
-		for (float wep2 = 2; wep2 < 4f; wep2 += 0.1f) {
-			handScreamer.transform.position = new Vector3 (-0.49f, wep5, wep6);
+		for (float t = 2; t < 4f; t += 0.1f) {
+			handScreamer.transform.position = new Vector3 (-0.49f, handY, handZ);
 
-			wep5 -= 0.08f;
-			wep6 -= 0.09f;
+			handY -= 0.08f;
+			handZ -= 0.09f;
 			yield return new WaitForSeconds (0.05f);
 
 		}
