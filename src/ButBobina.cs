@@ -24,12 +24,12 @@ public class ButBobina : MonoBehaviour {
 			RectTransform button2 = GameObject.Find("BagBut").GetComponent<RectTransform>();
 			button2.anchorMin = new Vector2 (0.9f, 0.885f);
 		}
-		// len[0] is the localized back-button label and len[1] is the target scene name. Both are
+		// back[0] is the localized back-button label and back[1] is the target scene name. Both are
 		// sent together as one argument to showBut4.
-		object[] len = new object[2];	
+		object[] back = new object[2];	
 		
 		if(Inventory.lang == 1){
-			len[0] = "Вернуться";
+			back[0] = "Вернуться";
 			if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
 				AudioSource audio2 = GameObject.Find("doll").GetComponent<AudioSource>();
 				audio2.Play ();
@@ -42,7 +42,7 @@ public class ButBobina : MonoBehaviour {
 			}
 		}
 		if(Inventory.lang ==2){
-			len[0] = "Go back";
+			back[0] = "Go back";
 			if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
 				AudioSource audio2 = GameObject.Find("doll").GetComponent<AudioSource>();
 				audio2.Play ();
@@ -55,7 +55,7 @@ public class ButBobina : MonoBehaviour {
 			}
 		}
 		if(Inventory.lang ==3){
-			len[0] = "Retourner en arrière";
+			back[0] = "Retourner en arrière";
 			if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
 				AudioSource audio2 = GameObject.Find("doll").GetComponent<AudioSource>();
 				audio2.Play ();
@@ -69,7 +69,7 @@ public class ButBobina : MonoBehaviour {
 
 		}
 		if(Inventory.lang ==4){
-			len[0] = "Zurückgehen";
+			back[0] = "Zurückgehen";
 			if(!ShowDoll.dollaud && Inventory.bobinaKol == 1){
 				AudioSource audio2 = GameObject.Find("doll").GetComponent<AudioSource>();
 				audio2.Play ();
@@ -81,8 +81,8 @@ public class ButBobina : MonoBehaviour {
 				GameObject.Find("ContrlPanel").BroadcastMessage("changeText","Das Zimmer ist leer. Draußen stetig der regen. Bed winkt Ihnen. Aber Sie haben Angst, schlafen zu gehen und nicht mehr aufwachen.", SendMessageOptions.DontRequireReceiver);
 			}
 		}
-		len[1] = "Scane13";
-		GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut4", len, SendMessageOptions.DontRequireReceiver);
+		back[1] = "Scane13";
+		GameObject.Find ("ContrlPanel").BroadcastMessage ("showBut4", back, SendMessageOptions.DontRequireReceiver);
 	}
 	
 }

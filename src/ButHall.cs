@@ -29,8 +29,8 @@ public class ButHall : MonoBehaviour {
 
     void Start () {
         if (!ambiencOn){
-            AudioSource wood1 = GameObject.Find ("HouseAmbient").GetComponent<AudioSource> ();
-            wood1.Play ();
+            AudioSource ambience = GameObject.Find ("HouseAmbient").GetComponent<AudioSource> ();
+            ambience.Play ();
             ambiencOn = true;
         }
         // Restores the right-hand view, matching where Right() leaves the camera (x ends near

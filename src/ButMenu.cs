@@ -70,8 +70,8 @@ public class ButMenu : MonoBehaviour {
     public void StartBut()
     {
 	    GameObject.Find("Fon").BroadcastMessage ("Black",SendMessageOptions.DontRequireReceiver);
-	    AudioSource Music = GameObject.Find("NewGameBut").GetComponent<AudioSource>();
-	    Music.Play();
+	    AudioSource sound = GameObject.Find("NewGameBut").GetComponent<AudioSource>();
+	    sound.Play();
 	    // Some fields are reset twice further down. Repeating the reset is harmless.
 	    Inventory.flashLightOn=false;
 		aOpen.seeHead=false;	
@@ -243,12 +243,12 @@ public class ButMenu : MonoBehaviour {
     public void ContBut()
     {
      	 if(ButPaused.CreateLoad){	    
-	    AudioSource Music = GameObject.Find("NewGameBut").GetComponent<AudioSource>();
-	    Music.Play();
+	    AudioSource sound = GameObject.Find("NewGameBut").GetComponent<AudioSource>();
+	    sound.Play();
 	       StartCoroutine("Load"); }
    	    if(ButPaused.CreateLoad==false){
-	 	AudioSource Music = GameObject.Find("No").GetComponent<AudioSource>();
-	    Music.Play();}
+	 	AudioSource sound = GameObject.Find("No").GetComponent<AudioSource>();
+	    sound.Play();}
    }
    	/// <summary>
    	/// Rebuilds all menu labels for the current language. The Continue label is greyed (0.8) when
@@ -257,8 +257,8 @@ public class ButMenu : MonoBehaviour {
    	void perevod()
 	{
 	    if(Inventory.lang==1){
-		if(ButPaused.CreateLoad==true){Text ButPausedtext = GameObject.Find("ContinText").GetComponent<Text>(); ButPausedtext.text = "Продолжить"; ButPausedtext.color = new Color(1f,1f,1f,1f);}
-		if(ButPaused.CreateLoad==false){Text ButPausedtext = GameObject.Find("ContinText").GetComponent<Text>(); ButPausedtext.text = "Продолжить"; ButPausedtext.color = new Color(0.8f,0.8f,0.8f,1f);}						      	
+		if(ButPaused.CreateLoad==true){Text ContinText = GameObject.Find("ContinText").GetComponent<Text>(); ContinText.text = "Продолжить"; ContinText.color = new Color(1f,1f,1f,1f);}
+		if(ButPaused.CreateLoad==false){Text ContinText = GameObject.Find("ContinText").GetComponent<Text>(); ContinText.text = "Продолжить"; ContinText.color = new Color(0.8f,0.8f,0.8f,1f);}						      	
 		Text SettText = GameObject.Find("SettingsText").GetComponent<Text>(); SettText.text = "Язык";
  		// Language 1 uses a different icon, matching the link YouTube() opens.
  		Image youtube = GameObject.Find("YouTube").GetComponent<Image>(); youtube.sprite=Resources.Load<Sprite>("vk_icon");
@@ -266,24 +266,24 @@ public class ButMenu : MonoBehaviour {
 		Text NewGameText = GameObject.Find("NewGameText").GetComponent<Text>(); NewGameText.text = "Новая игра";
          }
 	   if(Inventory.lang==2){
-		if(ButPaused.CreateLoad==true){Text ButPausedtext = GameObject.Find("ContinText").GetComponent<Text>(); ButPausedtext.text = "Continue"; ButPausedtext.color = new Color(1f,1f,1f,1f);}
-		if(ButPaused.CreateLoad==false){Text ButPausedtext = GameObject.Find("ContinText").GetComponent<Text>(); ButPausedtext.text = "Continue"; ButPausedtext.color = new Color(0.8f,0.8f,0.8f,1f);}						      	
+		if(ButPaused.CreateLoad==true){Text ContinText = GameObject.Find("ContinText").GetComponent<Text>(); ContinText.text = "Continue"; ContinText.color = new Color(1f,1f,1f,1f);}
+		if(ButPaused.CreateLoad==false){Text ContinText = GameObject.Find("ContinText").GetComponent<Text>(); ContinText.text = "Continue"; ContinText.color = new Color(0.8f,0.8f,0.8f,1f);}						      	
 		Text SettText = GameObject.Find("SettingsText").GetComponent<Text>(); SettText.text = "Language";
  		Image youtube = GameObject.Find("YouTube").GetComponent<Image>(); youtube.sprite=Resources.Load<Sprite>("ytb");
         Text ExitText = GameObject.Find("ExitText").GetComponent<Text>(); ExitText.text = "Exit";
 		Text NewGameText = GameObject.Find("NewGameText").GetComponent<Text>(); NewGameText.text = "New Game";
          }
 		if(Inventory.lang==3){
-		if(ButPaused.CreateLoad==true){Text ButPausedtext = GameObject.Find("ContinText").GetComponent<Text>(); ButPausedtext.text = "Continuer"; ButPausedtext.color = new Color(1f,1f,1f,1f);}
-		if(ButPaused.CreateLoad==false){Text ButPausedtext = GameObject.Find("ContinText").GetComponent<Text>(); ButPausedtext.text = "Continuer"; ButPausedtext.color = new Color(0.8f,0.8f,0.8f,1f);}						      	
+		if(ButPaused.CreateLoad==true){Text ContinText = GameObject.Find("ContinText").GetComponent<Text>(); ContinText.text = "Continuer"; ContinText.color = new Color(1f,1f,1f,1f);}
+		if(ButPaused.CreateLoad==false){Text ContinText = GameObject.Find("ContinText").GetComponent<Text>(); ContinText.text = "Continuer"; ContinText.color = new Color(0.8f,0.8f,0.8f,1f);}						      	
 		Text SettText = GameObject.Find("SettingsText").GetComponent<Text>(); SettText.text = "Langage ";
  		Image youtube = GameObject.Find("YouTube").GetComponent<Image>(); youtube.sprite=Resources.Load<Sprite>("ytb");
         Text ExitText = GameObject.Find("ExitText").GetComponent<Text>(); ExitText.text = "Quitter";
 		Text NewGameText = GameObject.Find("NewGameText").GetComponent<Text>(); NewGameText.text = "Nouvelle partie";
          }
 		 if(Inventory.lang==4){
-		if(ButPaused.CreateLoad==true){Text ButPausedtext = GameObject.Find("ContinText").GetComponent<Text>(); ButPausedtext.text = "Fortsetzen"; ButPausedtext.color = new Color(1f,1f,1f,1f);}
-		if(ButPaused.CreateLoad==false){Text ButPausedtext = GameObject.Find("ContinText").GetComponent<Text>(); ButPausedtext.text = "Fortsetzen"; ButPausedtext.color = new Color(0.8f,0.8f,0.8f,1f);}						      	
+		if(ButPaused.CreateLoad==true){Text ContinText = GameObject.Find("ContinText").GetComponent<Text>(); ContinText.text = "Fortsetzen"; ContinText.color = new Color(1f,1f,1f,1f);}
+		if(ButPaused.CreateLoad==false){Text ContinText = GameObject.Find("ContinText").GetComponent<Text>(); ContinText.text = "Fortsetzen"; ContinText.color = new Color(0.8f,0.8f,0.8f,1f);}						      	
 		Text SettText = GameObject.Find("SettingsText").GetComponent<Text>(); SettText.text = "Sprache";
  		Image youtube = GameObject.Find("YouTube").GetComponent<Image>(); youtube.sprite=Resources.Load<Sprite>("ytb");
         Text ExitText = GameObject.Find("ExitText").GetComponent<Text>(); ExitText.text = "Ausgang";
@@ -296,8 +296,8 @@ public class ButMenu : MonoBehaviour {
    	/// </summary>
    	public void SettBut()
     {
- 	    AudioSource Music = GameObject.Find("NewGameBut").GetComponent<AudioSource>();
-	    Music.Play();
+ 	    AudioSource sound = GameObject.Find("NewGameBut").GetComponent<AudioSource>();
+	    sound.Play();
  		// A value above 4 is only incremented further, so it never wraps back into range.
  		if(Inventory.lang==4){Inventory.lang=1;}
 	    else{Inventory.lang+=1;}
@@ -306,8 +306,8 @@ public class ButMenu : MonoBehaviour {
    }
    	public void WxitBut()
     {
-	    AudioSource Music = GameObject.Find("ExitBut").GetComponent<AudioSource>();
-	    Music.Play();
+	    AudioSource sound = GameObject.Find("ExitBut").GetComponent<AudioSource>();
+	    sound.Play();
 	    // Application.Quit does nothing in the editor, so the sound may be cut off on device.
 	    Application.Quit();
    }

@@ -95,15 +95,15 @@ public class GirlInv: MonoBehaviour {
 		// The screamer appears two seconds after the click, overlapping the cry fade.
 		yield return new WaitForSeconds (2);
 
-		GameObject manScreamer = GameObject.Find ("woman_screamer");
+		GameObject womanScreamer = GameObject.Find ("woman_screamer");
 
-		SpriteRenderer spritewoman = manScreamer.GetComponent<SpriteRenderer>();
+		SpriteRenderer spritewoman = womanScreamer.GetComponent<SpriteRenderer>();
 		spritewoman.enabled = true;
 
 
 		deadScane2.dead = true;
 
-		AudioSource audio = manScreamer.GetComponent<AudioSource>();
+		AudioSource audio = womanScreamer.GetComponent<AudioSource>();
 		audio.Play ();
 
 
@@ -113,7 +113,7 @@ public class GirlInv: MonoBehaviour {
 		float position = -10.14f;
 		for (int i1 = 0; i1 < 15; i1++) {		
 		
-			manScreamer.transform.position = new Vector3 (0.0f,position,-1.4f);
+			womanScreamer.transform.position = new Vector3 (0.0f,position,-1.4f);
 			position += 0.7236f;
 
 			yield return new WaitForSeconds (0.00005f);

@@ -20,7 +20,7 @@ public class Number7 : MonoBehaviour {
     public static Boolean num7Gues = false;
 
 
-    //Spirits
+    //Sprites
     private SpriteRenderer num1Ren;
     private SpriteRenderer num2Ren;
     private SpriteRenderer num3Ren;

@@ -19,7 +19,7 @@ public class Number8 : MonoBehaviour
     private Animator numAnim;
     public static Boolean num8Gues = false;
 
-    //Spirits
+    //Sprites
     private SpriteRenderer num1Ren;
     private SpriteRenderer num2Ren;
     private SpriteRenderer num3Ren;
