@@ -73,9 +73,9 @@ public class ButWoods : MonoBehaviour {
 		ren2.enabled = true;
 		lastdeath = true;
 		// Started by name, so renaming the coroutine breaks this call without a compile error.
-		StartCoroutine("DeahtWoods");
+		StartCoroutine("DeathWoods");
 	}
-	IEnumerator DeahtWoods () {
+	IEnumerator DeathWoods () {
 		Image FonRen = GameObject.Find("Fon").GetComponent<Image>();	
 		Text text3 = GameObject.Find("Text3").GetComponent<Text>();
 		
