@@ -1980,7 +1980,7 @@ public class Inventory : MonoBehaviour
     /// </summary>
     void showDiary1()
     {
-        DiaryObj = Instantiate(DiaryObjPref) as GameObject;
+        DiaryObj = Instantiate(DiaryObjPref);
         // worldPositionStays = false keeps the prefab's own UI layout relative to the canvas.
         DiaryObj.transform.SetParent(GameObject.Find("Canvas").transform, false);
         DiaryObj.GetComponent<Button>().onClick.AddListener(() =>
@@ -2026,7 +2026,7 @@ public class Inventory : MonoBehaviour
 
     void showDiary2()
     {
-        DiaryObj = Instantiate(DiaryObjPref) as GameObject;
+        DiaryObj = Instantiate(DiaryObjPref);
         DiaryObj.transform.SetParent(GameObject.Find("Canvas").transform, false);
         DiaryObj.GetComponent<Button>().onClick.AddListener(() =>
         {
@@ -2064,7 +2064,7 @@ public class Inventory : MonoBehaviour
 
     void showDiary3()
     {
-        DiaryObj = Instantiate(DiaryObjPref) as GameObject;
+        DiaryObj = Instantiate(DiaryObjPref);
         DiaryObj.transform.SetParent(GameObject.Find("Canvas").transform, false);
         DiaryObj.GetComponent<Button>().onClick.AddListener(() =>
         {
@@ -2107,7 +2107,7 @@ public class Inventory : MonoBehaviour
     /// </summary>
     void showDiary4()
     {
-        smallDiaryObj = Instantiate(smallDiaryObjPref) as GameObject;
+        smallDiaryObj = Instantiate(smallDiaryObjPref);
         smallDiaryObj.transform.SetParent(GameObject.Find("Canvas").transform, false);
         smallDiaryObj.GetComponent<Button>().onClick.AddListener(() =>
         {
@@ -2170,7 +2170,7 @@ public class Inventory : MonoBehaviour
     /// </summary>
     void showDiary5()
     {
-        endDiaryObj = Instantiate(endDiaryObjPref) as GameObject;
+        endDiaryObj = Instantiate(endDiaryObjPref);
         endDiaryObj.transform.SetParent(GameObject.Find("Canvas").transform, false);
         endDiaryObj.GetComponent<Button>().onClick.AddListener(() =>
         {
@@ -2237,8 +2237,8 @@ public class Inventory : MonoBehaviour
     void hideDiary4()
     {
         Destroy(smallDiaryObj);
-        var diaryJanitor = GameObject.Find("1736");
-        diaryJanitor.BroadcastMessage("hideDiary", SendMessageOptions.DontRequireReceiver);
+        var diaryHore = GameObject.Find("1736");
+        diaryHore.BroadcastMessage("hideDiary", SendMessageOptions.DontRequireReceiver);
     }
 
     /// <summary>
@@ -2301,7 +2301,7 @@ public class Inventory : MonoBehaviour
     /// </summary>
     void ShowHelp()
     {
-        HelpObj = Instantiate(HelpObjPref) as GameObject;
+        HelpObj = Instantiate(HelpObjPref);
         HelpObj.transform.SetParent(GameObject.Find("Canvas").transform, false);
         var text = GameObject.Find("HelpText").GetComponent<Text>();
         // The font scales with the screen width: 1080 / 36 = 30 points, and 720 gives 20.
@@ -2665,7 +2665,7 @@ public class Inventory : MonoBehaviour
     /// </summary>
     void NotShowHelp()
     {
-        HelpObj = Instantiate(HelpObjPref) as GameObject;
+        HelpObj = Instantiate(HelpObjPref);
         HelpObj.transform.SetParent(GameObject.Find("Canvas").transform, false);
         var text = GameObject.Find("HelpText").GetComponent<Text>();
         text.fontSize = Screen.width / 36;
