@@ -48,14 +48,14 @@ public class ButHallway : MonoBehaviour
             OpenAtticRen.enabled = true;
         }
         //Мультиязычность
-        object[] buttonattic = new object[2], buttonbath = new object[2], buttondoor201 = new object[2], buttondinerr = new object[2], buttondoor203 = new object[2], buttondoorjanit = new object[2], buttendef = new object[2], buttonwoods = new object[2], buttonoffice = new object[2];
+        object[] buttonattic = new object[2], buttonbath = new object[2], buttondoor201 = new object[2], buttondinerr = new object[2], buttondoor202 = new object[2], buttondoorjanit = new object[2], buttendef = new object[2], buttonwoods = new object[2], buttonoffice = new object[2];
         // lang 1 to 4 picks the language; any other value leaves the labels null and sends no
         // text.
         if (Inventory.lang == 1) {
             buttendef[0] = "Спуститься";
             buttondoor201[0] = "Зайти в 201";
             buttonbath[0] = "Ванная комната";
-            buttondoor203[0] = "Зайти в 202";
+            buttondoor202[0] = "Зайти в 202";
             buttondinerr[0] = "Столовая";
             buttonwoods[0] = "Зайти в 203";
             buttondoorjanit[0] = "Кладовка";
@@ -84,7 +84,7 @@ public class ButHallway : MonoBehaviour
             buttendef[0] = "Go downstairs";
             buttondoor201[0] = "Enter the 201";
             buttonbath[0] = "Bathroom";
-            buttondoor203[0] = "Enter the 202";
+            buttondoor202[0] = "Enter the 202";
             buttondinerr[0] = "Dining room";
             buttonwoods[0] = "Enter the 203";
             buttondoorjanit[0] = "Janitor’s room";
@@ -110,7 +110,7 @@ public class ButHallway : MonoBehaviour
             buttendef[0] = "Redescendre";
             buttondoor201[0] = "Chambre 201";
             buttonbath[0] = "Salle de bain";
-            buttondoor203[0] = "Chambre 202";
+            buttondoor202[0] = "Chambre 202";
             buttondinerr[0] = "Salle à manger";
             buttonwoods[0] = "Chambre 203";
             buttondoorjanit[0] = "Chambre du concierge";
@@ -136,7 +136,7 @@ public class ButHallway : MonoBehaviour
             buttendef[0] = "Absteigen";
             buttondoor201[0] = "Kommen in 201";
             buttonbath[0] = "Badezimmer";
-            buttondoor203[0] = "Kommen in 202";
+            buttondoor202[0] = "Kommen in 202";
             buttondinerr[0] = "Esszimmer";
             buttonwoods[0] = "Kommen in 203";
             buttondoorjanit[0] = "Abstellraum";
@@ -173,14 +173,14 @@ public class ButHallway : MonoBehaviour
         // blocks.
         buttondoor201[1] = "Scane15";
         buttonbath[1]    = "Scane14";
-        buttondoor203[1] = "Scane17";
+        buttondoor202[1] = "Scane17";
         buttondinerr[1]  = "Scane16";
         buttondoorjanit[1] = "Scane18";
         buttonwoods[1]   = "Scane19";
         buttendef[1]     = "Scane12";
         GameObject.Find("ContrlPanel").BroadcastMessage("showBut1", buttondoor201, SendMessageOptions.DontRequireReceiver);
         GameObject.Find("ContrlPanel").BroadcastMessage("showBut2", buttonbath, SendMessageOptions.DontRequireReceiver);
-        GameObject.Find("ContrlPanel").BroadcastMessage("showBut3", buttondoor203, SendMessageOptions.DontRequireReceiver);
+        GameObject.Find("ContrlPanel").BroadcastMessage("showBut3", buttondoor202, SendMessageOptions.DontRequireReceiver);
         GameObject.Find("ContrlPanel").BroadcastMessage("showBut4", buttondinerr, SendMessageOptions.DontRequireReceiver);
         GameObject.Find("ContrlPanel").BroadcastMessage("showBut5", buttonwoods, SendMessageOptions.DontRequireReceiver);
         GameObject.Find("ContrlPanel").BroadcastMessage("showBut6", buttondoorjanit, SendMessageOptions.DontRequireReceiver);

@@ -335,14 +335,14 @@ public class LookHore : MonoBehaviour
         AudioSource audio2 = GameObject.Find("girl").GetComponent<AudioSource>();
         audio2.Stop();
 
-        float temp = 0f;
+        float alpha = 0f;
         
         // Twenty-one steps of 0.1 reach alpha 2.0. Color alpha above 1 renders the same as fully
         // opaque, so the image simply stays solid for the last steps.
         for (int i = 0; i < 21; i++)
         {
-            FonRen.color = new Color(1f, 1f, 1f, temp);
-            temp = temp + 0.1f;
+            FonRen.color = new Color(1f, 1f, 1f, alpha);
+            alpha = alpha + 0.1f;
             yield return new WaitForSeconds(0.05f);
         }
 
@@ -369,12 +369,12 @@ public class LookHore : MonoBehaviour
         lookGirlRen.enabled = false;
         girlRen.enabled = false;
         yield return new WaitForSeconds(5f);
-        temp = 1f;
+        alpha = 1f;
         // Mirrors the fade-in, from 1 down to about -1. Negative alpha renders as invisible.
         for (int i = 0; i < 21; i++)
         {
-            FonRen.color = new Color(1f, 1f, 1f, temp);
-            temp = temp - 0.1f;
+            FonRen.color = new Color(1f, 1f, 1f, alpha);
+            alpha = alpha - 0.1f;
             yield return new WaitForSeconds(0.05f);
         }
 
